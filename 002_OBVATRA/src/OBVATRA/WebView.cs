@@ -1,0 +1,8 @@
+using Android.Content;
+using Android.Webkit;
+using Android.Util;
+using Android.App;
+
+namespace OBVATRA
+{
+}

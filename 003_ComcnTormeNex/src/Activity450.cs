@@ -1,0 +1,84 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Util;
+using Android.Widget;
+using LitJson;
+using OBVATRA;
+using UserWeb;
+namespace Com.cn.TormeNex
+{
+    [Activity(Label = "界面", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class Activity450 : Activity, GUI
+    {
+        WEB web = new WEB();
+        protected override void OnDestroy()
+        {
+            OBVATRA.GuiInfo.DisposeView(this);//释放全部控件
+            base.OnDestroy();
+        }
+
+        private void tm_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            RunOnUiThread(() =>
+            {//在UI线程调用需要调用的代码
+            });
+        }
+
+        public int Draw1
+        {
+            //项目顶部图片
+            get { return Resource.Drawable.顶部背景条; }
+        }
+        public int Draw2
+        {
+            //项目底部图片
+            get { return Resource.Drawable.顶部背景条; }
+        }
+
+        void cbEvent(bool flg, string v)
+        {
+            if (flg == true)
+            {
+                var cpp = JsonMapper.ToObject<WEB.InfoBase<WEB.关于我们_info>>(v);
+                if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1)
+                {
+                    RunOnUiThread(() =>
+                    {
+
+                    });
+                }
+                RunOnUiThread(() =>
+                {
+                    Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+                });
+
+            }
+            else
+            {
+                RunOnUiThread(() =>
+                {
+                    Toast.MakeText(this, "请检查网络！", ToastLength.Short).Show();
+                });
+            }
+            RunOnUiThread(() =>
+            {
+            });
+        }
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            OBVATRA.GuiInfo.Fullscreen(this);//设置成全屏
+            OBVATRA.GuiInfo.ContentView(this, 2130903109, 2130837556);
+            web.gWEB_基础信息管理.G基础信息管理_关于我们(cbEvent);
+            //返回按钮
+            LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_按钮);
+            if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { this.Finish(); }; }
+            //底部按钮
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+        }
+    }
+}
