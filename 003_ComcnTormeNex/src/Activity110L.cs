@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using System.Collections.Generic;
-using Android.Media;
 using Android.Content.PM;
 using LitJson;
 using System.Timers;

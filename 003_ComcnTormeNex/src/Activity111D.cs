@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
-using Android.Media;
 using Android.Content.PM;
 using LitJson;
 using System.Timers;

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Baidu.Mapapi.Map;
 using Com.Baidu.Mapapi.Model;
-using Com.Baidu.Mapapi.Utils;
 using OBVATRA;
 using System.Collections.Generic;
 using System.Timers;

@@ -23,10 +23,6 @@ using OBVATRA;
 using Com.Baidu.Location;
 using Com.Baidu.Mapapi.Map;
 using Com.Baidu.Mapapi.Model;
-using Com.Baidu.Mapapi.CloudDataSearch;
-using Com.Baidu.Platform.Core.Sug;
-using Com.Baidu.Mapapi.Utils;
-using Com.Baidu.Platform.Core.Search;
 
 namespace Com.cn.TormeNex {
 

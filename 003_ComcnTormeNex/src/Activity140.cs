@@ -14,21 +14,15 @@ using Android.OS;
 using Android.Net;
 using Android.Views;
 using Android.Graphics;
-using Android.Telephony;
-using Android.Hardware;
 using Android.Util;
 using Android.Text;
-using Android.Text.Method;
 using Android.Runtime;
-using Android.Preferences;
 using Android.Database;
 using Android.Locations;
 
 using Java.Util;
 using Java.Lang;
 
-using AndroidHUD;
-using ImageLoader;
 using Java.IO;
 
 using LitJson;
@@ -37,7 +31,6 @@ using OBVATRA;
 using Picasso = Squareup.Picasso.Picasso;
 using PicassoTransformations;
 
-using SQLite;
 
 namespace Com.cn.TormeNex {
     [Activity(Label = "界面", ScreenOrientation = ScreenOrientation.Portrait)]

@@ -8,7 +8,6 @@ using Android.OS;
 using Android.Content.PM;
 
 using Android.Net;
-using Android.Telephony;
 
 namespace Com.cn.TormeNex
 {

@@ -15,7 +15,6 @@ using XamarinSlideSwitch;
 
 using Com.cn.TormeNex;
 using Com.cn.TormeNex.WEB;
-using Com.cn.TormeNex.UI;
 namespace Com.cn.TormeNex
 {
 	[Activity (Label = "界面", ScreenOrientation=ScreenOrientation.Portrait,LaunchMode=Android.Content.PM.LaunchMode.SingleTask)]			

@@ -12,7 +12,6 @@ using OBVATRA;
 using Xamarin.Media;
 using Com.cn.TormeNex;
 using Com.cn.TormeNex.WEB;
-using Com.cn.TormeNex.UI;
 
 namespace Com.cn.TormeNex
 {

@@ -11,7 +11,6 @@ using Android.Widget;
 using OBVATRA;
 using Com.cn.TormeNex;
 using Com.cn.TormeNex.WEB;
-using Com.cn.TormeNex.UI;
 
 namespace Com.cn.TormeNex
 {

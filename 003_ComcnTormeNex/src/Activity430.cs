@@ -8,7 +8,7 @@ using Android.Webkit;
 using Android.Widget;
 using LitJson;
 using OBVATRA;
-using UserWeb;
+using Android.Views;
 namespace Com.cn.TormeNex
 {
     [Activity(Label = "界面", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
@@ -20,7 +20,7 @@ namespace Com.cn.TormeNex
         string[] SSS = { "全部", "充值", "缴费", "退费", "补缴" };
         Android.Graphics.Color[] SSS_C = { Android.Graphics.Color.Black, Android.Graphics.Color.Black, Android.Graphics.Color.Black, Android.Graphics.Color.Black, Android.Graphics.Color.Black };
         string[] SSS_M = { "+", "+", "-", "+", "-" };
-        UserWeb.WEB web = new WEB();
+        UserWeb web = new UserWeb();
         List<info> glist = new List<info>();
         protected override void OnDestroy()
         {
@@ -93,7 +93,7 @@ namespace Com.cn.TormeNex
         {
             if (flg == true)
             {
-                var list = JsonMapper.ToObject<WEB.InfoBase<WEB.充值缴费记录_info>>(v);
+                var list = JsonMapper.ToObject<InfoBase<WEB.充值缴费记录_info>>(v);
                 if (list.items != null && list.items.Count >= 1)
                 {
                     glist.Clear();

@@ -7,7 +7,6 @@ using Android.Webkit;
 using Android.Widget;
 using LitJson;
 using OBVATRA;
-using UserWeb;
 namespace Com.cn.TormeNex
 {
     [Activity(Label = "界面", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]

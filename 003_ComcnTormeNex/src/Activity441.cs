@@ -7,14 +7,13 @@ using Android.Webkit;
 using Android.Widget;
 using LitJson;
 using OBVATRA;
-using UserWeb;
 namespace Com.cn.TormeNex
 {
     [Activity(Label = "界面", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class Activity441 : Activity, GUI
     {
         WebView webview;
-        UserWeb.WEB web = new WEB();
+        UserWeb web = new UserWeb();
         protected override void OnDestroy()
         {
             OBVATRA.GuiInfo.DisposeView(this);//释放全部控件
@@ -44,7 +43,7 @@ namespace Com.cn.TormeNex
             if (flg == true)
             {
                 
-                WEB.InfoBase<WEB.操作指南列表_info> cpp = JsonMapper.ToObject<WEB.InfoBase<WEB.操作指南列表_info>>(v);
+                InfoBase<WEB.操作指南列表_info> cpp = JsonMapper.ToObject<InfoBase<WEB.操作指南列表_info>>(v);
                 if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1)
                 {
                     RunOnUiThread(() =>

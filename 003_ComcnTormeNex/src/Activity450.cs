@@ -6,13 +6,12 @@ using Android.Util;
 using Android.Widget;
 using LitJson;
 using OBVATRA;
-using UserWeb;
 namespace Com.cn.TormeNex
 {
     [Activity(Label = "界面", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class Activity450 : Activity, GUI
     {
-        WEB web = new WEB();
+        UserWeb web = new UserWeb();
         protected override void OnDestroy()
         {
             OBVATRA.GuiInfo.DisposeView(this);//释放全部控件
@@ -41,7 +40,7 @@ namespace Com.cn.TormeNex
         {
             if (flg == true)
             {
-                var cpp = JsonMapper.ToObject<WEB.InfoBase<WEB.关于我们_info>>(v);
+                var cpp = JsonMapper.ToObject<InfoBase<WEB.关于我们_info>>(v);
                 if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1)
                 {
                     RunOnUiThread(() =>

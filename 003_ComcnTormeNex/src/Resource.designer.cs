@@ -313,7 +313,7 @@ public class Resource {
         public const int D462 = 2130837582;
         
         // aapt resource value: 0x7f02004f
-        public const int Icon = 2130837583;
+        public const int icon = 2130837583;
 
         // aapt resource value: 0x7f020050
         public const int icon_en = 2130837584;
@@ -329,6 +329,195 @@ public class Resource {
         
         // aapt resource value: 0x7f020054
         public const int S2 = 2130837588;
+
+        // aapt resource value: 0x7f020055
+        public const int Consumption = 2130837589;
+
+        // aapt resource value: 0x7f020056
+        public const int WelGUI1 = 2130837590;
+
+        // aapt resource value: 0x7f020057
+        public const int addhead = 2130837591;
+
+        // aapt resource value: 0x7f020058
+        public const int banner1 = 2130837592;
+
+        // aapt resource value: 0x7f020059
+        public const int banner2 = 2130837593;
+
+        // aapt resource value: 0x7f02005a
+        public const int banner5 = 2130837594;
+
+        // aapt resource value: 0x7f02005b
+        public const int bg = 2130837595;
+
+        // aapt resource value: 0x7f02005c
+        public const int bg1 = 2130837596;
+
+        // aapt resource value: 0x7f02005d
+        public const int bg2 = 2130837597;
+
+        // aapt resource value: 0x7f02005e
+        public const int bgmj = 2130837598;
+
+        // aapt resource value: 0x7f02005f
+        public const int bgmj1 = 2130837599;
+
+        // aapt resource value: 0x7f020060
+        public const int bgmj2 = 2130837600;
+
+        // aapt resource value: 0x7f020061
+        public const int card_icon = 2130837601;
+
+        // aapt resource value: 0x7f020062
+        public const int com_cn_TormeNex_28 = 2130837602;
+
+        // aapt resource value: 0x7f020063
+        public const int com_cn_TormeNex_46 = 2130837603;
+
+        // aapt resource value: 0x7f020064
+        public const int com_cn_TormeNex_47 = 2130837604;
+
+        // aapt resource value: 0x7f020065
+        public const int com_cn_TormeNex_48 = 2130837605;
+
+        // aapt resource value: 0x7f020066
+        public const int com_cn_TormeNex_50 = 2130837606;
+
+        // aapt resource value: 0x7f020067
+        public const int com_cn_TormeNex_77 = 2130837607;
+
+        // aapt resource value: 0x7f020068
+        public const int com_cn_TormeNex_95 = 2130837608;
+
+        // aapt resource value: 0x7f020069
+        public const int cxbg = 2130837609;
+
+        // aapt resource value: 0x7f02006a
+        public const int history_icon = 2130837610;
+
+        // aapt resource value: 0x7f02006b
+        public const int list4 = 2130837611;
+
+        // aapt resource value: 0x7f02006c
+        public const int logo = 2130837612;
+
+        // aapt resource value: 0x7f02006d
+        public const int m_bg = 2130837613;
+
+        // aapt resource value: 0x7f02006e
+        public const int main = 2130837614;
+
+        // aapt resource value: 0x7f02006f
+        public const int membership = 2130837615;
+
+        // aapt resource value: 0x7f020070
+        public const int new3 = 2130837616;
+
+        // aapt resource value: 0x7f020071
+        public const int new5 = 2130837617;
+
+        // aapt resource value: 0x7f020072
+        public const int new6 = 2130837618;
+
+        // aapt resource value: 0x7f020073
+        public const int p1 = 2130837619;
+
+        // aapt resource value: 0x7f020074
+        public const int p2 = 2130837620;
+
+        // aapt resource value: 0x7f020075
+        public const int pay = 2130837621;
+
+        // aapt resource value: 0x7f020076
+        public const int pic_upload = 2130837622;
+
+        // aapt resource value: 0x7f020077
+        public const int pic_uploaded = 2130837623;
+
+        // aapt resource value: 0x7f020078
+        public const int s002 = 2130837624;
+
+        // aapt resource value: 0x7f020079
+        public const int star = 2130837625;
+
+        // aapt resource value: 0x7f02007a
+        public const int star1 = 2130837626;
+
+        // aapt resource value: 0x7f02007b
+        public const int t1 = 2130837627;
+
+        // aapt resource value: 0x7f02007c
+        public const int t1_left = 2130837628;
+
+        // aapt resource value: 0x7f02007d
+        public const int t2 = 2130837629;
+
+        // aapt resource value: 0x7f02007e
+        public const int t5 = 2130837630;
+
+        // aapt resource value: 0x7f02007f
+        public const int t6 = 2130837631;
+
+        // aapt resource value: 0x7f020080
+        public const int user = 2130837632;
+
+        // aapt resource value: 0x7f020081
+        public const int 列表背景 = 2130837633;
+
+        // aapt resource value: 0x7f020082
+        public const int 哈尔滨 = 2130837634;
+
+        // aapt resource value: 0x7f020083
+        public const int 图标 = 2130837635;
+
+        // aapt resource value: 0x7f020084
+        public const int 弹出按钮1 = 2130837636;
+
+        // aapt resource value: 0x7f020085
+        public const int 按钮2 = 2130837637;
+
+        // aapt resource value: 0x7f020086
+        public const int 滑块 = 2130837638;
+
+        // aapt resource value: 0x7f020087
+        public const int 相机 = 2130837639;
+
+        // aapt resource value: 0x7f020088
+        public const int 相机2 = 2130837640;
+
+        // aapt resource value: 0x7f020089
+        public const int 背景 = 2130837641;
+
+        // aapt resource value: 0x7f02008a
+        public const int 背景2 = 2130837642;
+
+        // aapt resource value: 0x7f02008b
+        public const int 背景3 = 2130837643;
+
+        // aapt resource value: 0x7f02008c
+        public const int 调出填 = 2130837644;
+
+        // aapt resource value: 0x7f02008d
+        public const int 车位查询_bg = 2130837645;
+
+        // aapt resource value: 0x7f02008e
+        public const int 车票1 = 2130837646;
+
+        // aapt resource value: 0x7f02008f
+        public const int 车票_bg = 2130837647;
+
+        // aapt resource value: 0x7f020090
+        public const int 返回 = 2130837648;
+
+        // aapt resource value: 0x7f020091
+        public const int 通用背景 = 2130837649;
+
+        // aapt resource value: 0x7f020092
+        public const int 顶部背景条 = 2130837650;
+
+        // aapt resource value: 0x7f020093
+        public const int 首页提示背景 = 2130837651;
     }
     
     public class Id {
@@ -382,7 +571,7 @@ public class Resource {
         public const int editText3 = 2131034139;
         
         // aapt resource value: 0x7f05001a
-        public const int editText4 = 2131034138;
+        public const int EditText4 = 2131034138;
         
         // aapt resource value: 0x7f050031
         public const int imageView1 = 2131034161;
@@ -544,7 +733,352 @@ public class Resource {
         public const int textView9 = 2131034140;
         
         // aapt resource value: 0x7f050033
-        public const int webView1 = 2131034163;
+        public const int webview1 = 2131034163;
+
+        // aapt resource value: 0x7f050045
+        public const int EditText1 = 2131034181;
+
+        // aapt resource value: 0x7f050046
+        public const int EditText2 = 2131034182;
+
+        // aapt resource value: 0x7f050047
+        public const int EditText3 = 2131034183;
+
+        // aapt resource value: 0x7f050048
+        public const int Label10 = 2131034184;
+
+        // aapt resource value: 0x7f050049
+        public const int Label2 = 2131034185;
+
+        // aapt resource value: 0x7f05004a
+        public const int Label3 = 2131034186;
+
+        // aapt resource value: 0x7f05004b
+        public const int Label4 = 2131034187;
+
+        // aapt resource value: 0x7f05004c
+        public const int Label9 = 2131034188;
+
+        // aapt resource value: 0x7f05004d
+        public const int LinearLayout1 = 2131034189;
+
+        // aapt resource value: 0x7f05004e
+        public const int LinearLayout2 = 2131034190;
+
+        // aapt resource value: 0x7f05004f
+        public const int LinearLayout3 = 2131034191;
+
+        // aapt resource value: 0x7f050050
+        public const int LinearLayout3456 = 2131034192;
+
+        // aapt resource value: 0x7f050051
+        public const int LinearLayout4 = 2131034193;
+
+        // aapt resource value: 0x7f050052
+        public const int LinearLayout5 = 2131034194;
+
+        // aapt resource value: 0x7f050053
+        public const int LinearLayoutx = 2131034195;
+
+        // aapt resource value: 0x7f050054
+        public const int ListView = 2131034196;
+
+        // aapt resource value: 0x7f050055
+        public const int ListView1 = 2131034197;
+
+        // aapt resource value: 0x7f050056
+        public const int T_Back = 2131034198;
+
+        // aapt resource value: 0x7f050057
+        public const int T_Cancel = 2131034199;
+
+        // aapt resource value: 0x7f050058
+        public const int T_Coupon = 2131034200;
+
+        // aapt resource value: 0x7f050059
+        public const int T_EXIT = 2131034201;
+
+        // aapt resource value: 0x7f05005a
+        public const int T_Local = 2131034202;
+
+        // aapt resource value: 0x7f05005b
+        public const int T_Mall = 2131034203;
+
+        // aapt resource value: 0x7f05005c
+        public const int T_Order = 2131034204;
+
+        // aapt resource value: 0x7f05005d
+        public const int T_Pay = 2131034205;
+
+        // aapt resource value: 0x7f05005e
+        public const int T_Person = 2131034206;
+
+        // aapt resource value: 0x7f05005f
+        public const int T_Photo = 2131034207;
+
+        // aapt resource value: 0x7f050060
+        public const int T_Privilege = 2131034208;
+
+        // aapt resource value: 0x7f050061
+        public const int T_QRCODE = 2131034209;
+
+        // aapt resource value: 0x7f050062
+        public const int T_QuickPay = 2131034210;
+
+        // aapt resource value: 0x7f050063
+        public const int T_Recharge = 2131034211;
+
+        // aapt resource value: 0x7f050064
+        public const int T_Recharge2 = 2131034212;
+
+        // aapt resource value: 0x7f050065
+        public const int T_Save = 2131034213;
+
+        // aapt resource value: 0x7f050066
+        public const int T_Store = 2131034214;
+
+        // aapt resource value: 0x7f050067
+        public const int TextView1 = 2131034215;
+
+        // aapt resource value: 0x7f050068
+        public const int TextView9 = 2131034216;
+
+        // aapt resource value: 0x7f050069
+        public const int advancedMedical = 2131034217;
+
+        // aapt resource value: 0x7f05006a
+        public const int back = 2131034218;
+
+        // aapt resource value: 0x7f05006b
+        public const int btn1 = 2131034219;
+
+        // aapt resource value: 0x7f05006c
+        public const int btnNo = 2131034220;
+
+        // aapt resource value: 0x7f05006d
+        public const int btnOK = 2131034221;
+
+        // aapt resource value: 0x7f05006e
+        public const int btnTitleBack = 2131034222;
+
+        // aapt resource value: 0x7f05006f
+        public const int btnTitleBack2 = 2131034223;
+
+        // aapt resource value: 0x7f050070
+        public const int btnTitleRight = 2131034224;
+
+        // aapt resource value: 0x7f050071
+        public const int btnTitleRight2 = 2131034225;
+
+        // aapt resource value: 0x7f050072
+        public const int button_取消 = 2131034226;
+
+        // aapt resource value: 0x7f050073
+        public const int button_相册照片 = 2131034227;
+
+        // aapt resource value: 0x7f050074
+        public const int button_相机照片 = 2131034228;
+
+        // aapt resource value: 0x7f050075
+        public const int department = 2131034229;
+
+        // aapt resource value: 0x7f050076
+        public const int editText5 = 2131034230;
+
+        // aapt resource value: 0x7f050077
+        public const int edt_comment = 2131034231;
+
+        // aapt resource value: 0x7f050078
+        public const int healthClassificationManagement = 2131034232;
+
+        // aapt resource value: 0x7f050079
+        public const int highPreferredAsset = 2131034233;
+
+        // aapt resource value: 0x7f05007a
+        public const int hotDoctorGroup2 = 2131034234;
+
+        // aapt resource value: 0x7f05007b
+        public const int imageView3 = 2131034235;
+
+        // aapt resource value: 0x7f05007c
+        public const int img_small = 2131034236;
+
+        // aapt resource value: 0x7f05007d
+        public const int intentbt = 2131034237;
+
+        // aapt resource value: 0x7f05007e
+        public const int lab1 = 2131034238;
+
+        // aapt resource value: 0x7f05007f
+        public const int lab2 = 2131034239;
+
+        // aapt resource value: 0x7f050080
+        public const int label10 = 2131034240;
+
+        // aapt resource value: 0x7f050081
+        public const int layout1 = 2131034241;
+
+        // aapt resource value: 0x7f050082
+        public const int layout130 = 2131034242;
+
+        // aapt resource value: 0x7f050083
+        public const int layout2 = 2131034243;
+
+        // aapt resource value: 0x7f050084
+        public const int layout3 = 2131034244;
+
+        // aapt resource value: 0x7f050085
+        public const int layout5 = 2131034245;
+
+        // aapt resource value: 0x7f050086
+        public const int layout6 = 2131034246;
+
+        // aapt resource value: 0x7f050087
+        public const int layout80 = 2131034247;
+
+        // aapt resource value: 0x7f050088
+        public const int left_button_paren = 2131034248;
+
+        // aapt resource value: 0x7f050089
+        public const int linearLayout8_1 = 2131034249;
+
+        // aapt resource value: 0x7f05008a
+        public const int listView_item111d = 2131034250;
+
+        // aapt resource value: 0x7f05008b
+        public const int listView_item111e = 2131034251;
+
+        // aapt resource value: 0x7f05008c
+        public const int logout1 = 2131034252;
+
+        // aapt resource value: 0x7f05008d
+        public const int logout2 = 2131034253;
+
+        // aapt resource value: 0x7f05008e
+        public const int my_id = 2131034254;
+
+        // aapt resource value: 0x7f05008f
+        public const int offersChange = 2131034255;
+
+        // aapt resource value: 0x7f050090
+        public const int offersPrimitive = 2131034256;
+
+        // aapt resource value: 0x7f050091
+        public const int opera_panel_a = 2131034257;
+
+        // aapt resource value: 0x7f050092
+        public const int opera_panel_b = 2131034258;
+
+        // aapt resource value: 0x7f050093
+        public const int opera_panel_c = 2131034259;
+
+        // aapt resource value: 0x7f050094
+        public const int opera_panel_d = 2131034260;
+
+        // aapt resource value: 0x7f050095
+        public const int opera_充值 = 2131034261;
+
+        // aapt resource value: 0x7f050096
+        public const int opera_全部 = 2131034262;
+
+        // aapt resource value: 0x7f050097
+        public const int opera_按钮 = 2131034263;
+
+        // aapt resource value: 0x7f050098
+        public const int opera_水费 = 2131034264;
+
+        // aapt resource value: 0x7f050099
+        public const int opera_滚动列表控件 = 2131034265;
+
+        // aapt resource value: 0x7f05009a
+        public const int opera_补水 = 2131034266;
+
+        // aapt resource value: 0x7f05009b
+        public const int opera_退水 = 2131034267;
+
+        // aapt resource value: 0x7f05009c
+        public const int opera_顶部底部文字控件_文字123 = 2131034268;
+
+        // aapt resource value: 0x7f05009d
+        public const int personalHealthProfile = 2131034269;
+
+        // aapt resource value: 0x7f05009e
+        public const int quickMenu = 2131034270;
+
+        // aapt resource value: 0x7f05009f
+        public const int right_button_paren = 2131034271;
+
+        // aapt resource value: 0x7f0500a0
+        public const int right_ok_button = 2131034272;
+
+        // aapt resource value: 0x7f0500a1
+        public const int serviceIntegral = 2131034273;
+
+        // aapt resource value: 0x7f0500a2
+        public const int slideSwitch1 = 2131034274;
+
+        // aapt resource value: 0x7f0500a3
+        public const int textView26 = 2131034275;
+
+        // aapt resource value: 0x7f0500a4
+        public const int textView28 = 2131034276;
+
+        // aapt resource value: 0x7f0500a5
+        public const int textView_jj = 2131034277;
+
+        // aapt resource value: 0x7f0500a6
+        public const int textView_price = 2131034278;
+
+        // aapt resource value: 0x7f0500a7
+        public const int textView_tile = 2131034279;
+
+        // aapt resource value: 0x7f0500a8
+        public const int title_button_paren = 2131034280;
+
+        // aapt resource value: 0x7f0500a9
+        public const int title_left_button_paren = 2131034281;
+
+        // aapt resource value: 0x7f0500aa
+        public const int title_return = 2131034282;
+
+        // aapt resource value: 0x7f0500ab
+        public const int title_right_button_paren = 2131034283;
+
+        // aapt resource value: 0x7f0500ac
+        public const int title_right_container1 = 2131034284;
+
+        // aapt resource value: 0x7f0500ad
+        public const int title_right_container2 = 2131034285;
+
+        // aapt resource value: 0x7f0500ae
+        public const int title_right_container3 = 2131034286;
+
+        // aapt resource value: 0x7f0500af
+        public const int title_right_container4 = 2131034287;
+
+        // aapt resource value: 0x7f0500b0
+        public const int title_right_container5 = 2131034288;
+
+        // aapt resource value: 0x7f0500b1
+        public const int title_text = 2131034289;
+
+        // aapt resource value: 0x7f0500b2
+        public const int title_text_end_address = 2131034290;
+
+        // aapt resource value: 0x7f0500b3
+        public const int title_text_express_time = 2131034291;
+
+        // aapt resource value: 0x7f0500b4
+        public const int title_text_price = 2131034292;
+
+        // aapt resource value: 0x7f0500b5
+        public const int title_text_start_address = 2131034293;
+
+        // aapt resource value: 0x7f0500b6
+        public const int yongche = 2131034294;
+
+        // aapt resource value: 0x7f0500b7
+        public const int yuer = 2131034295;
     }
     
     public class Layout {
@@ -586,46 +1120,46 @@ public class Resource {
         public const int layout111 = 2130903049;
         
         // aapt resource value: 0x7f03000a
-        public const int layout112 = 2130903050;
+        public const int Layout112 = 2130903050;
         
         // aapt resource value: 0x7f03000b
-        public const int layout120 = 2130903051;
+        public const int Layout120 = 2130903051;
         
         // aapt resource value: 0x7f03000c
-        public const int layout121 = 2130903052;
+        public const int Layout121 = 2130903052;
         
         // aapt resource value: 0x7f03000d
-        public const int layout122 = 2130903053;
+        public const int Layout122 = 2130903053;
         
         // aapt resource value: 0x7f03000e
         public const int layout1221 = 2130903054;
         
         // aapt resource value: 0x7f03000f
-        public const int layout123 = 2130903055;
+        public const int Layout123 = 2130903055;
         
         // aapt resource value: 0x7f030010
-        public const int layout1231 = 2130903056;
+        public const int Layout1231 = 2130903056;
         
         // aapt resource value: 0x7f030011
-        public const int layout1232 = 2130903057;
+        public const int Layout1232 = 2130903057;
         
         // aapt resource value: 0x7f030012
-        public const int layout1233 = 2130903058;
+        public const int Layout1233 = 2130903058;
         
         // aapt resource value: 0x7f030013
-        public const int layout125 = 2130903059;
+        public const int Layout125 = 2130903059;
         
         // aapt resource value: 0x7f030014
-        public const int layout126 = 2130903060;
+        public const int Layout126 = 2130903060;
         
         // aapt resource value: 0x7f030015
         public const int layout1261 = 2130903061;
         
         // aapt resource value: 0x7f030016
-        public const int layout127 = 2130903062;
+        public const int Layout127 = 2130903062;
         
         // aapt resource value: 0x7f030017
-        public const int layout130 = 2130903063;
+        public const int Layout130 = 2130903063;
         
         // aapt resource value: 0x7f030018
         public const int layout130_list0 = 2130903064;
@@ -637,7 +1171,7 @@ public class Resource {
         public const int layout130L_list0 = 2130903066;
         
         // aapt resource value: 0x7f03001b
-        public const int layout131 = 2130903067;
+        public const int Layout131 = 2130903067;
 
         // aapt resource value: 0x7f03001c
         public const int layout132 = 2130903068;
@@ -766,13 +1300,13 @@ public class Resource {
         public const int layout450 = 2130903109;
         
         // aapt resource value: 0x7f030046
-        public const int layout460 = 2130903110;
+        public const int Layout460 = 2130903110;
         
         // aapt resource value: 0x7f030047
-        public const int layout461 = 2130903111;
+        public const int Layout461 = 2130903111;
         
         // aapt resource value: 0x7f030048
-        public const int layout462 = 2130903112;
+        public const int Layout462 = 2130903112;
         
         // aapt resource value: 0x7f030049
         public const int layout500 = 2130903113;
@@ -791,6 +1325,147 @@ public class Resource {
         
         // aapt resource value: 0x7f03004e
         public const int Main = 2130903118;
+
+        // aapt resource value: 0x7f03004f
+        public const int A200 = 2130903119;
+
+        // aapt resource value: 0x7f030050
+        public const int A300 = 2130903120;
+
+        // aapt resource value: 0x7f030051
+        public const int A310 = 2130903121;
+
+        // aapt resource value: 0x7f030052
+        public const int A320 = 2130903122;
+
+        // aapt resource value: 0x7f030053
+        public const int A320_item = 2130903123;
+
+        // aapt resource value: 0x7f030054
+        public const int A330 = 2130903124;
+
+        // aapt resource value: 0x7f030055
+        public const int Activity100 = 2130903125;
+
+        // aapt resource value: 0x7f030056
+        public const int Activity110 = 2130903126;
+
+        // aapt resource value: 0x7f030057
+        public const int Activity111 = 2130903127;
+
+        // aapt resource value: 0x7f030058
+        public const int Activity132 = 2130903128;
+
+        // aapt resource value: 0x7f030059
+        public const int Activity133 = 2130903129;
+
+        // aapt resource value: 0x7f03005a
+        public const int Activity140 = 2130903130;
+
+        // aapt resource value: 0x7f03005b
+        public const int Activity140_item = 2130903131;
+
+        // aapt resource value: 0x7f03005c
+        public const int Activity141 = 2130903132;
+
+        // aapt resource value: 0x7f03005d
+        public const int Activity141_item = 2130903133;
+
+        // aapt resource value: 0x7f03005e
+        public const int Activity331 = 2130903134;
+
+        // aapt resource value: 0x7f03005f
+        public const int Activity340 = 2130903135;
+
+        // aapt resource value: 0x7f030060
+        public const int Activity340_L = 2130903136;
+
+        // aapt resource value: 0x7f030061
+        public const int Activity341 = 2130903137;
+
+        // aapt resource value: 0x7f030062
+        public const int Activity350 = 2130903138;
+
+        // aapt resource value: 0x7f030063
+        public const int Activity350_L = 2130903139;
+
+        // aapt resource value: 0x7f030064
+        public const int Activity351 = 2130903140;
+
+        // aapt resource value: 0x7f030065
+        public const int Activity351_L = 2130903141;
+
+        // aapt resource value: 0x7f030066
+        public const int Activity360 = 2130903142;
+
+        // aapt resource value: 0x7f030067
+        public const int Activity400 = 2130903143;
+
+        // aapt resource value: 0x7f030068
+        public const int Activity410 = 2130903144;
+
+        // aapt resource value: 0x7f030069
+        public const int Activity411 = 2130903145;
+
+        // aapt resource value: 0x7f03006a
+        public const int Activity420 = 2130903146;
+
+        // aapt resource value: 0x7f03006b
+        public const int Activity421 = 2130903147;
+
+        // aapt resource value: 0x7f03006c
+        public const int Animation = 2130903148;
+
+        // aapt resource value: 0x7f03006d
+        public const int Forget = 2130903149;
+
+        // aapt resource value: 0x7f03006e
+        public const int Index = 2130903150;
+
+        // aapt resource value: 0x7f03006f
+        public const int Layout122_1 = 2130903151;
+
+        // aapt resource value: 0x7f030070
+        public const int Layout130_Item = 2130903152;
+
+        // aapt resource value: 0x7f030071
+        public const int Layout429号_基础管理申请_申请设备_异常修改类型 = 2130903153;
+
+        // aapt resource value: 0x7f030072
+        public const int Layout430_list = 2130903154;
+
+        // aapt resource value: 0x7f030073
+        public const int ListViewItemTEXT = 2130903155;
+
+        // aapt resource value: 0x7f030074
+        public const int Start = 2130903156;
+
+        // aapt resource value: 0x7f030075
+        public const int item_select_stow = 2130903157;
+
+        // aapt resource value: 0x7f030076
+        public const int item_select_text = 2130903158;
+
+        // aapt resource value: 0x7f030077
+        public const int line = 2130903159;
+
+        // aapt resource value: 0x7f030078
+        public const int select_360 = 2130903160;
+
+        // aapt resource value: 0x7f030079
+        public const int select_jia = 2130903161;
+
+        // aapt resource value: 0x7f03007a
+        public const int traces_input = 2130903162;
+
+        // aapt resource value: 0x7f03007b
+        public const int web = 2130903163;
+
+        // aapt resource value: 0x7f03007c
+        public const int zz = 2130903164;
+
+        // aapt resource value: 0x7f03007d
+        public const int 取拍照片 = 2130903165;
     }
     
     public class String {

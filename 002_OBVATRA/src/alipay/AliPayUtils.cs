@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Android.Content;
 using Android.Util;
 using Android.Widget;
-using Java.Security;
 using Android.App;
 using Com.Alipay.Sdk.App;
 using Java.Text;

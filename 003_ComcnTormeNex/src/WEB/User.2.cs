@@ -74,7 +74,7 @@ namespace Com.cn.TormeNex.WEB
             Gweb = web;
         }
 
-        public string G基础信息管理_显示图片调用的接口(string photoUrl,UserWeb.cbEvent ev)
+        public string G基础信息管理_显示图片调用的接口(string photoUrl,UserWeb.cbEvent ev = null)
         {
             var URL = Gweb.URL + string.Format("si.do?in={0}",photoUrl);
             Gweb.callbacke = ev;

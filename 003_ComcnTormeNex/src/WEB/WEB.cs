@@ -11,7 +11,7 @@ namespace Com.cn.TormeNex.WEB
    /// <summary>
    /// 泊位管理
    /// </summary>
-   public class WEB_泊位管理
+   public partial class WEB_泊位管理
    {
        public WEB_泊位管理(UserWeb web)
        { Gweb = web;}
@@ -342,7 +342,7 @@ namespace Com.cn.TormeNex.WEB
    #region 账单明细
    public class 客户信息_info { public int id = 0,sex = 0,age = 0; public string trueName,phone,identification,email,city; public double balance = 0.0; }
    public class 充值缴费记录_info { public int id = 0,payType = 0; public string createDate; public 客户信息_info customer; public string money; }
-   public class WEB_账单明细
+   public partial class WEB_账单明细
    {
        public WEB_账单明细(UserWeb web)
        { Gweb = web;}

@@ -20,14 +20,8 @@ namespace Com.cn.TormeNex.WEB
         public 城市列表_info road;
     }
 
-    public class WEB_泊位管理
+    public partial class WEB_泊位管理
     {
-        private UserWeb Gweb;
-        public WEB_泊位管理(UserWeb web)
-        {
-            Gweb = web;
-        }
-
         public void G泊位管理__查看泊位状态(UserWeb.cbEvent ev)
         {
             var URL = Gweb.URL + string.Format("findStatus");

@@ -18,14 +18,8 @@ namespace Com.cn.TormeNex.WEB
         public int tingCheTime;//tingCheTime停车时间 代替endDate-startDate
     }
 
-    public class WEB_账单明细 
+    public partial class WEB_账单明细
     {
-        private UserWeb Gweb;
-        public WEB_账单明细(UserWeb web)
-        {
-            Gweb = web;
-        }
-
         public void G账单管理_欠费未缴详情(int id, UserWeb.cbEvent ev)
         {
             var URL = Gweb.URL + string.Format("dhistory.do?id={0}", id);

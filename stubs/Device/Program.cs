@@ -1,0 +1,55 @@
+// Stand-in for the Android device: it boots the app (assembly ComcnTormeNex) on the Android stand-in, prints the screen
+// after each command, and reads commands from standard input, one per line (shared/DESIGN.md lists them).
+using System;
+using System.Linq;
+using System.Reflection;
+using Android;
+
+static class Program
+{
+    static int toasts, intents;
+
+    static void Main()
+    {
+        Console.OutputEncoding = System.Text.Encoding.UTF8;
+        Run(() => Host.Boot(Assembly.Load("ComcnTormeNex")));
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            var parts = line.Trim().Split(' ', 3);
+            string cmd = parts[0], a1 = parts.Length > 1 ? parts[1] : null, rest = parts.Length > 2 ? parts[2] : "";
+            if (cmd == "" || cmd.StartsWith("#")) continue;
+            if (cmd == "quit") break;
+            Console.WriteLine("> " + line.Trim());
+            Run(() =>
+            {
+                switch (cmd)
+                {
+                    case "screen": break;
+                    case "tap": Host.Tap(a1); break;
+                    case "type": Host.Type(a1, rest); break;
+                    case "item": Host.Item(a1, int.Parse(rest)); break;
+                    case "button": Host.Press(line.Trim().Substring(7).Trim()); break;
+                    case "back": Host.Back(); break;
+                    case "wait": Host.Run(int.Parse(a1)); break;
+                    case "start": Host.Start(a1); break;
+                    case "startservice": Host.StartService(a1); break;
+                    case "pick": Host.Pick(a1 == "cancel" ? null : a1); break;
+                    case "gps": Host.Latitude = double.Parse(a1); Host.Longitude = double.Parse(rest); break;
+                    default: Console.WriteLine("unknown command: " + cmd); return;
+                }
+            });
+        }
+    }
+
+    static void Run(Action action)
+    {
+        try { action(); Host.RunUntilIdle(); }
+        catch (Exception e) { Console.WriteLine("[error] " + (e is TargetInvocationException t ? t.InnerException : e).Message); }
+        foreach (var l in Host.Describe()) Console.WriteLine(l);
+        foreach (var t in Host.Toasts.Skip(toasts)) Console.WriteLine("[toast] " + t);
+        foreach (var i in Host.Outside.Skip(intents)) Console.WriteLine("[intent] " + i);
+        toasts = Host.Toasts.Count;
+        intents = Host.Outside.Count;
+    }
+}
