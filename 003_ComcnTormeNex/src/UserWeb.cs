@@ -73,7 +73,7 @@ namespace Com.cn.TormeNex
         public static UserInfo g用户信息 = new UserInfo();
         public static 停车记录_info g停车记录_info = null;
 
-        public string URL = "http://203.0.113.10:8089/mserver/ms/";
+        public string URL = System.Environment.GetEnvironmentVariable("MSERVER_URL") ?? "http://203.0.113.10:8089/mserver/ms/";
         
     public delegate void cbEvent(bool flg,string v);
     public cbEvent callbacke;
