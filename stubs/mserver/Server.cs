@@ -31,6 +31,11 @@ namespace Mserver
         public static string Money(decimal m) { return m.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture); }
     }
 
+    public class Customer { public int id, sex, age; public string trueName, phone, identification, email, city; public double balance; }
+
+    /// <summary>A pay-list record; payType 1 充值, 2 缴费, 3 退费, 4 补缴.</summary>
+    public class PayRecord { public int id; public int payType; public string createDate; public Customer customer; public string money; [JsonIgnore] public int UserId; }
+
     public class Server
     {
         static readonly JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
@@ -41,6 +46,7 @@ namespace Mserver
         HttpListener listener;
 
         public List<User> Users { get; } = new List<User>();
+        public List<PayRecord> Pays { get; } = new List<PayRecord>();
         /// <summary>The auth code last issued to each phone.</summary>
         public Dictionary<string, string> AuthCodes { get; } = new Dictionary<string, string>();
         public string Url { get; private set; }
@@ -58,6 +64,7 @@ namespace Mserver
                 ["userlogin.do"] = (q, r) => Login(q["phone"], q["password"]),
                 ["forgotpass.do"] = (q, r) => ForgotPassword(q),
                 ["userdetail.do"] = (q, r) => UserDetail(q["id"]),
+                ["payList.do"] = (q, r) => PayList(q),
             };
         }
 
@@ -163,6 +170,29 @@ namespace Mserver
         {
             var u = ById(id);
             return u == null ? Fail("用户不存在！") : Ok("", new[] { u });
+        }
+    
+        // ---- bills ----
+
+        static Customer CustomerOf(User u)
+        {
+            return new Customer { id = u.id, sex = u.sex, age = u.age, trueName = u.trueName, phone = u.phone, identification = u.identification, email = u.email, city = u.city, balance = (double)u.Balance };
+        }
+
+        void AddPay(User u, int payType, decimal money)
+        {
+            Pays.Add(new PayRecord { id = Pays.Count + 1, UserId = u.id, payType = payType, createDate = Now(), customer = CustomerOf(u), money = User.Money(money) });
+        }
+
+        /// <summary>The user's records, newest first, of one payType (0 is all), a 1-based page of size.</summary>
+        object PayList(NameValueCollection q)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            int.TryParse(q["payType"], out int type);
+            int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
+            var list = Pays.Where(p => p.UserId == u.id && (type == 0 || p.payType == type)).OrderByDescending(p => p.id).Skip((start - 1) * size).Take(size).ToList();
+            return Ok("", list);
         }
     }
 }
