@@ -95,7 +95,7 @@ namespace Com.cn.TormeNex
 			int t1 = 0;
 			int t2 = 0;
 			for (int i = v; i < ntime + v; i++) {
-				if ((i % 1260 / 420) >= 1) {
+				if ((i % 1440 % 1260 / 420) >= 1) {
 					t1++;
 				}
 				else {

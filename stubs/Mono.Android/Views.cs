@@ -246,6 +246,7 @@ namespace Android.Views
             var text = (string)e.Attribute(A + "text");
             if (text != null && view is Android.Widget.TextView tv) tv.Text = Host.StringValue(text);
             if ((string)e.Attribute(A + "clickable") == "true") view.Clickable = true;
+            if ((string)e.Attribute(A + "checked") == "true" && view is Android.Widget.CompoundButton cb) cb.Checked = true;
             if (view is ViewGroup g)
                 foreach (var c in e.Elements()) g.AddView(Build(c, view.Width, view.Height));
             return view;

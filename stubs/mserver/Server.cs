@@ -9,7 +9,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.Json;
-using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using System.Web;
 
@@ -31,6 +30,37 @@ namespace Mserver
         public static string Money(decimal m) { return m.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture); }
     }
 
+    /// <summary>A rate table: day = per 15 minutes [first hour, after], night = tiers up to 2/4/6/8/10 hours; one row per carType (0, 1).</summary>
+    public class Rates { public decimal[][] day; public decimal[][] night; }
+    public class Place { public int id; public string name; public string code; }
+    public class Area : Place { public int cityId; public Rates rates; }
+    public class Road : Place { public int cityId, areaId; public string longitude, dimension; }
+    public class BerthSeed { public int id; public string poweiCode, longitude, dimension; public int roadId; }
+    /// <summary>A berth as the app's 泊位信息_info reads it; status 1 while a parking runs on it.</summary>
+    public class Berth { public int id; public string longitude, dimension, poweiCode; public int status; public string electricity = "", voltage = ""; public Place citys, areas, road; }
+    public class Opening { public string balance, biaoqianBalance; public int personType; }
+
+    /// <summary>The seed data of data.json.</summary>
+    public class SeedData
+    {
+        public Dictionary<string, Opening> accounts = new Dictionary<string, Opening>();
+        public Rates defaultRates;
+        public List<Place> cities = new List<Place>();
+        public List<Area> areas = new List<Area>();
+        public List<Road> roads = new List<Road>();
+        public List<BerthSeed> berths = new List<BerthSeed>();
+    }
+
+    public class BerthInfo { public int id; public string poweiCode, electricity = "", voltage = "", poWeiSendTime = "", changetime = ""; public int status; public string citys, areas, road; }
+
+    /// <summary>A parking record, with the fields of the app's 停车记录_info.</summary>
+    public class Parking
+    {
+        public int id; public string tingCheNum, address; public int carType, isBiaoQianPark, status, tingcheStatus;
+        public string startDate, endDate; public int tingCheTime; public string logId = ""; public Customer customer; public object biaoQian; public BerthInfo poWei; public string payFee;
+        [JsonIgnore] public int UserId; [JsonIgnore] public DateTime End;
+    }
+
     public class Customer { public int id, sex, age; public string trueName, phone, identification, email, city; public double balance; }
 
     /// <summary>A pay-list record; payType 1 充值, 2 缴费, 3 退费, 4 补缴.</summary>
@@ -41,12 +71,13 @@ namespace Mserver
         static readonly JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
         readonly object gate = new object();
         readonly Dictionary<string, Func<NameValueCollection, HttpListenerRequest, object>> routes;
-        readonly JsonObject data;
+        readonly SeedData data;
         readonly Random random = new Random();
         HttpListener listener;
 
         public List<User> Users { get; } = new List<User>();
         public List<PayRecord> Pays { get; } = new List<PayRecord>();
+        public List<Parking> Parkings { get; } = new List<Parking>();
         /// <summary>The auth code last issued to each phone.</summary>
         public Dictionary<string, string> AuthCodes { get; } = new Dictionary<string, string>();
         public string Url { get; private set; }
@@ -55,7 +86,7 @@ namespace Mserver
         public Server(string dataFile = null)
         {
             dataFile = dataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json");
-            data = JsonNode.Parse(File.ReadAllText(dataFile)).AsObject();
+            data = JsonSerializer.Deserialize<SeedData>(File.ReadAllText(dataFile), json);
             routes = new Dictionary<string, Func<NameValueCollection, HttpListenerRequest, object>>
             {
                 ["getAuthCode.do"] = (q, r) => AuthCode(q["phone"], false),
@@ -65,6 +96,13 @@ namespace Mserver
                 ["forgotpass.do"] = (q, r) => ForgotPassword(q),
                 ["userdetail.do"] = (q, r) => UserDetail(q["id"]),
                 ["payList.do"] = (q, r) => PayList(q),
+                ["setUpPayPassword.do"] = (q, r) => SetPayPassword(q),
+                ["alterpassword.do"] = (q, r) => AlterPassword(q, false),
+                ["alterPayPassword.do"] = (q, r) => AlterPassword(q, true),
+                ["poWeiList.do"] = (q, r) => BerthList(q),
+                ["chargingStandard.do"] = (q, r) => Quote(q),
+                ["publishTingChe.do"] = (q, r) => Park(q),
+                ["tingcheStatus.do"] = (q, r) => ParkingStatus(q["id"]),
             };
         }
 
@@ -138,11 +176,11 @@ namespace Mserver
             var now = Now();
             var u = new User { id = Users.Count + 1, phone = phone, Password = q["password"], trueName = q["nickname"] ?? "", createDate = now, modifyDate = now };
             int.TryParse(q["sex"], out u.sex);
-            if (data["accounts"]?[phone] is JsonObject opening)
+            if (data.accounts.TryGetValue(phone, out var opening))
             {
-                u.Balance = decimal.Parse(opening["balance"]?.ToString() ?? "0", System.Globalization.CultureInfo.InvariantCulture);
-                u.BiaoqianBalance = decimal.Parse(opening["biaoqianBalance"]?.ToString() ?? "0", System.Globalization.CultureInfo.InvariantCulture);
-                u.personType = (int?)opening["personType"] ?? 0;
+                u.Balance = decimal.Parse(opening.balance ?? "0", System.Globalization.CultureInfo.InvariantCulture);
+                u.BiaoqianBalance = decimal.Parse(opening.biaoqianBalance ?? "0", System.Globalization.CultureInfo.InvariantCulture);
+                u.personType = opening.personType;
             }
             Users.Add(u);
             return Ok("注册成功！");
@@ -164,6 +202,27 @@ namespace Mserver
             u.Password = q["password"];
             u.modifyDate = Now();
             return Ok("找回密码成功！");
+        }
+
+        object SetPayPassword(NameValueCollection q)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            if (string.IsNullOrEmpty(q["payPassword"])) return Fail("支付密码不能为空！");
+            if (u.payPassword != "") return Fail("支付密码已设置，请修改支付密码！");
+            u.payPassword = q["payPassword"];
+            return Ok("支付密码设置成功！");
+        }
+
+        object AlterPassword(NameValueCollection q, bool pay)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            if ((pay ? u.payPassword : u.Password) != q["oldpassword"]) return Fail("原密码不正确！");
+            if (string.IsNullOrEmpty(q["newpassword"])) return Fail("新密码不能为空！");
+            if (pay) u.payPassword = q["newpassword"]; else u.Password = q["newpassword"];
+            u.modifyDate = Now();
+            return Ok("修改密码成功！");
         }
 
         object UserDetail(string id)
@@ -193,6 +252,106 @@ namespace Mserver
             int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
             var list = Pays.Where(p => p.UserId == u.id && (type == 0 || p.payType == type)).OrderByDescending(p => p.id).Skip((start - 1) * size).Take(size).ToList();
             return Ok("", list);
+        }
+    
+        // ---- berths and parking ----
+
+        Parking Active(Func<Parking, bool> which) { return Parkings.LastOrDefault(p => which(p) && p.End > DateTime.Now); }
+
+        static Place PlaceOf(Place p) { return new Place { id = p.id, name = p.name, code = p.code }; }
+
+        Berth Berth(string code)
+        {
+            var b = data.berths.FirstOrDefault(x => x.poweiCode == code);
+            if (b == null) return null;
+            var road = data.roads.First(r => r.id == b.roadId);
+            return new Berth
+            {
+                id = b.id, poweiCode = b.poweiCode, longitude = b.longitude, dimension = b.dimension, road = PlaceOf(road),
+                areas = PlaceOf(data.areas.First(a => a.id == road.areaId)), citys = PlaceOf(data.cities.First(c => c.id == road.cityId)),
+                status = Active(p => p.poWei.poweiCode == code) != null ? 1 : 0,
+            };
+        }
+
+        object BerthList(NameValueCollection q)
+        {
+            int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
+            var list = data.berths.Select(b => Berth(b.poweiCode)).Where(b =>
+                (string.IsNullOrEmpty(q["poweiCode"]) || b.poweiCode == q["poweiCode"]) &&
+                (string.IsNullOrEmpty(q["roadId"]) || b.road.id.ToString() == q["roadId"]) &&
+                (string.IsNullOrEmpty(q["areaId"]) || b.areas.id.ToString() == q["areaId"]) &&
+                (string.IsNullOrEmpty(q["cityId"]) || b.citys.id.ToString() == q["cityId"])).Skip((start - 1) * size).Take(size).ToList();
+            return list.Count == 0 ? Fail("没有找到该泊位！") : Ok("", list);
+        }
+
+        /// <summary>The fee for minutes at a berth (unknown codes take the default rates): the day rate when status is 1, else the night tiers.</summary>
+        decimal Fee(int minutes, bool day, string poweiCode, int carType)
+        {
+            var b = data.berths.FirstOrDefault(x => x.poweiCode == poweiCode);
+            var rates = b == null ? data.defaultRates : data.areas.First(a => a.id == data.roads.First(r => r.id == b.roadId).areaId).rates ?? data.defaultRates;
+            int row = carType == 1 ? 1 : 0;
+            if (minutes <= 10) return 0;
+            if (day)
+            {
+                decimal first = rates.day[row][0], after = rates.day[row][1];
+                return minutes <= 60 ? (minutes + 14) / 15 * first : 4 * first + (minutes - 60 + 14) / 15 * after;
+            }
+            var tiers = rates.night[row];
+            int tier = Math.Min((minutes - 1) / 120, 4);
+            return tiers[tier];
+        }
+
+        static bool Int(string s, out int v) { return int.TryParse(s, out v); }
+
+        object Quote(NameValueCollection q)
+        {
+            if (!Int(q["minute"], out int minute) || minute < 0) return Fail("停车时长不正确！");
+            Int(q["carType"], out int carType);
+            return Ok(User.Money(Fee(minute, q["status"] == "1", q["poweiCode"], carType)));
+        }
+
+        object Park(NameValueCollection q)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            if (!Int(q["minute"], out int minute) || minute <= 0) return Fail("停车时长不正确！");
+            if (Active(p => p.UserId == u.id) != null) return new { code = "停车中", msg = "您已有正在进行的停车！", updateTime = Now() };
+            Int(q["carType"], out int carType);
+            string code = q["poweiCode"] ?? "";
+            var fee = Fee(minute, q["status"] == "1", code, carType);
+            bool tag = u.personType != 0;
+            if ((tag ? u.BiaoqianBalance : u.Balance) < fee) return new { code = "余额不足", msg = "余额不足，请充值！", updateTime = Now() };
+            if (tag) u.BiaoqianBalance -= fee; else u.Balance -= fee;
+            var b = Berth(code);
+            var start = DateTime.Now;
+            var p = new Parking
+            {
+                id = Parkings.Count + 1, UserId = u.id, tingCheNum = "P" + (Parkings.Count + 1).ToString("0000"), carType = carType, isBiaoQianPark = tag ? 1 : 2,
+                status = 1, startDate = start.ToString("yyyy-MM-dd HH:mm:ss"), End = start.AddMinutes(minute), tingCheTime = minute, payFee = User.Money(fee), customer = CustomerOf(u),
+                poWei = new BerthInfo { id = b?.id ?? 0, poweiCode = code, status = 1, citys = b?.citys.name ?? "", areas = b?.areas.name ?? "", road = b?.road.name ?? "" },
+            };
+            p.endDate = p.End.ToString("yyyy-MM-dd HH:mm:ss");
+            p.address = p.poWei.areas + p.poWei.road;
+            Parkings.Add(p);
+            AddPay(u, 2, fee);
+            return Ok("停车成功！", new[] { State(p) });
+        }
+
+        /// <summary>A record says tingcheStatus 1 (the user may park again) once its time has run out, 0 while it runs.</summary>
+        Parking State(Parking p)
+        {
+            bool over = p.End <= DateTime.Now;
+            p.tingcheStatus = over ? 1 : 0;
+            p.status = over ? 2 : 1;
+            return p;
+        }
+
+        object ParkingStatus(string id)
+        {
+            var u = ById(id);
+            if (u == null) return Fail("用户不存在！");
+            var p = Parkings.LastOrDefault(x => x.UserId == u.id);
+            return p == null ? Ok("没有停车记录") : Ok("", new[] { State(p) });
         }
     }
 }

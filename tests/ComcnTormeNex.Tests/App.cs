@@ -36,15 +36,33 @@ namespace ComcnTormeNex.Tests
         /// <summary>Registers an account through the server's own endpoints, as the app does.</summary>
         public static void Register(string phone, string password)
         {
+            Call("getAuthCode.do?phone=" + phone);
+            Call("register.do?phone=" + phone + "&password=" + password + "&authcode=" + Server.AuthCodes[phone] + "&sex=1&nickname=u");
+        }
+
+        /// <summary>A data file: the shipped data.json with opening values for one phone.</summary>
+        public static string DataWithBalance(string balance, string phone, int personType = 0)
+        {
+            var seed = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
+            seed["accounts"][phone] = new System.Text.Json.Nodes.JsonObject { ["balance"] = balance, ["biaoqianBalance"] = balance, ["personType"] = personType };
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, seed.ToJsonString());
+            return path;
+        }
+
+        /// <summary>Calls an endpoint of the server, as the app would.</summary>
+        public static string Call(string pathAndQuery)
+        {
             using var http = new HttpClient();
-            var code = Server.Url + "getAuthCode.do?phone=" + phone;
-            http.GetStringAsync(code).Wait();
-            http.GetStringAsync(Server.Url + "register.do?phone=" + phone + "&password=" + password + "&authcode=" + Server.AuthCodes[phone] + "&sex=1&nickname=u").Wait();
+            return http.GetStringAsync(Server.Url + pathAndQuery).Result;
         }
 
         /// <summary>Boots the app and waits past the splash timer for the login screen.</summary>
         public static void BootToLogin()
         {
+            // a new process: the app's statics start anew
+            Com.cn.TormeNex.UserWeb.g用户信息 = new Com.cn.TormeNex.WEB.UserInfo();
+            Com.cn.TormeNex.UserWeb.g停车记录_info = null;
             Host.Boot(typeof(Com.cn.TormeNex.MainActivity).Assembly);
             Assert.True(Host.RunUntil(() => Host.Current is Com.cn.TormeNex.Activity010), "the login screen did not open");
             Host.RunUntilIdle();
