@@ -156,8 +156,8 @@ namespace Com.cn.TormeNex
                 RunOnUiThread(() => {
                     DialogE.ShowInfo(this, "", "充值成功！");
                     double 余额;
-                    double.TryParse(UserWeb.g用户信息.balance, out 余额);
-                    UserWeb.g用户信息.balance=(余额+double.Parse(v)).ToString();
+                    double.TryParse(UserWeb.g用户信息.biaoqianBalance, out 余额);
+                    UserWeb.g用户信息.biaoqianBalance=(余额+double.Parse(v)).ToString();
                 });
             }
             else

@@ -96,6 +96,8 @@ namespace Mserver
                 ["forgotpass.do"] = (q, r) => ForgotPassword(q),
                 ["userdetail.do"] = (q, r) => UserDetail(q["id"]),
                 ["payList.do"] = (q, r) => PayList(q),
+                ["rechargeSuccess.do"] = (q, r) => Recharge(q, false),
+                ["biaoqianRecharge.do"] = (q, r) => Recharge(q, true),
                 ["setUpPayPassword.do"] = (q, r) => SetPayPassword(q),
                 ["alterpassword.do"] = (q, r) => AlterPassword(q, false),
                 ["alterPayPassword.do"] = (q, r) => AlterPassword(q, true),
@@ -241,6 +243,16 @@ namespace Mserver
         void AddPay(User u, int payType, decimal money)
         {
             Pays.Add(new PayRecord { id = Pays.Count + 1, UserId = u.id, payType = payType, createDate = Now(), customer = CustomerOf(u), money = User.Money(money) });
+        }
+
+        object Recharge(NameValueCollection q, bool tag)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            if (!decimal.TryParse(q["rechargeFee"], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var fee) || fee <= 0) return Fail("充值金额不正确！");
+            if (tag) u.BiaoqianBalance += fee; else u.Balance += fee;
+            AddPay(u, 1, fee);
+            return Ok("充值成功！", new[] { u });
         }
 
         /// <summary>The user's records, newest first, of one payType (0 is all), a 1-based page of size.</summary>

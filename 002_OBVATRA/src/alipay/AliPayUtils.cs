@@ -97,7 +97,7 @@ namespace alipay
                             mAliPayHandler.onFail(new Exception(result));
 
 
-                    });
+                    }).ContinueWith(t => mAliPayHandler.onFail(t.Exception.InnerException), TaskContinuationOptions.OnlyOnFaulted);
 
                 }
                 catch (Exception e)
