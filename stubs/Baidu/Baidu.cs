@@ -2,6 +2,7 @@
 // a tap on the map view clicks its first marker, and LocationClient is the device's GPS (Android.Host's position).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android;
 using Android.Content;
 using Android.Views;
@@ -115,13 +116,12 @@ namespace Com.Baidu.Mapapi.Map
         public void AnimateMapStatus(MapStatusUpdate update) { Center = update.Target; }
         public void SetMyLocationData(MyLocationData data) { MyLocation = data; }
 
-        /// <summary>Clicks the first marker on the map; false if there is none.</summary>
-        public bool ClickMarker()
+        public List<Marker> Markers { get { return Overlays.OfType<Marker>().ToList(); } }
+
+        /// <summary>Clicks marker n of the map.</summary>
+        public void ClickMarker(int n)
         {
-            var m = Overlays.Find(o => o is Marker) as Marker;
-            if (m == null) return false;
-            MarkerClick?.Invoke(this, new MarkerClickEventArgs(m));
-            return true;
+            MarkerClick?.Invoke(this, new MarkerClickEventArgs(Markers[n]));
         }
 
         public class MarkerClickEventArgs : EventArgs
@@ -139,7 +139,17 @@ namespace Com.Baidu.Mapapi.Map
         public void OnDestroy() { }
         public void OnPause() { Paused = true; }
         public void OnResume() { Paused = false; }
-        public override void Tap() { Map.ClickMarker(); }
+        public override void Tap() { if (Map.Markers.Count > 0) Map.ClickMarker(0); }
+
+        /// <summary>What the screen shows of the map: its centre and its markers.</summary>
+        protected override string State
+        {
+            get
+            {
+                string Pos(LatLng p) { return p == null ? "-" : p.Latitude + "," + p.Longitude; }
+                return "center " + Pos(Map.Center) + " markers " + Map.Markers.Count + string.Concat(Map.Markers.Select((m, i) => " [" + i + "] " + Pos(m.Position)));
+            }
+        }
     }
 }
 
@@ -192,10 +202,24 @@ namespace Com.Baidu.Location
 
         public void Stop() { timer?.Dispose(); timer = null; }
 
+        /// <summary>Baidu's servers turn a position into an address; this small table stands in for them (the nearest entry wins).</summary>
+        static readonly (double lat, double lon, string address)[] places =
+        {
+            (39.9151, 116.4039, "北京市东城区东长安街"),
+            (39.9374, 116.1136, "北京市门头沟区新桥南大街"),
+            (39.9830, 116.3160, "北京市海淀区中关村大街"),
+            (39.9080, 116.4610, "北京市朝阳区建国路"),
+        };
+
+        static string Geocode(double lat, double lon)
+        {
+            return places.OrderBy(p => (p.lat - lat) * (p.lat - lat) + (p.lon - lon) * (p.lon - lon)).First().address;
+        }
+
         void Report()
         {
             if (timer == null) return;
-            var loc = new BDLocation { Latitude = Host.Latitude, Longitude = Host.Longitude, Radius = 10, AddrStr = LocOption.AddrType == "all" ? Host.Address : null };
+            var loc = new BDLocation { Latitude = Host.Latitude, Longitude = Host.Longitude, Radius = 10, AddrStr = LocOption.AddrType == "all" ? Geocode(Host.Latitude, Host.Longitude) : null };
             foreach (var l in listeners.ToArray()) l.OnReceiveLocation(loc);
         }
     }

@@ -35,11 +35,21 @@ static class Program
                     case "start": Host.Start(a1); break;
                     case "startservice": Host.StartService(a1); break;
                     case "pick": Host.Pick(a1 == "cancel" ? null : a1); break;
+                    case "marker": Marker(int.Parse(a1)); break;
                     case "gps": Host.Latitude = double.Parse(a1); Host.Longitude = double.Parse(rest); break;
                     default: Console.WriteLine("unknown command: " + cmd); return;
                 }
             });
         }
+    }
+
+    /// <summary>Taps marker n of the map on screen.</summary>
+    static void Marker(int n)
+    {
+        Com.Baidu.Mapapi.Map.MapView Find(Android.Views.View v) =>
+            v as Com.Baidu.Mapapi.Map.MapView ?? (v as Android.Views.ViewGroup)?.Children.Select(Find).FirstOrDefault(m => m != null);
+        (Find(Host.Current.Window.DecorView) ?? throw new ArgumentException("no map on screen")).Map.ClickMarker(n);
+        Host.RunUntilIdle();
     }
 
     static void Run(Action action)

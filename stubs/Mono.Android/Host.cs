@@ -24,6 +24,22 @@ namespace Android
         static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
         static Dictionary<string, string> strings;
         static (Activity activity, int requestCode)? pendingPick;
+        static int httpInFlight;
+
+        static Host() { System.Diagnostics.DiagnosticListener.AllListeners.Subscribe(new HttpWatch()); }
+
+        /// <summary>Counts the HTTP requests in flight, so that "idle" waits for their answers.</summary>
+        sealed class HttpWatch : IObserver<System.Diagnostics.DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            public void OnNext(System.Diagnostics.DiagnosticListener l) { if (l.Name == "HttpHandlerDiagnosticListener") l.Subscribe(this); }
+            public void OnNext(KeyValuePair<string, object> e)
+            {
+                if (e.Key.EndsWith("HttpRequestOut.Start")) Interlocked.Increment(ref httpInFlight);
+                else if (e.Key.EndsWith("HttpRequestOut.Stop")) Interlocked.Decrement(ref httpInFlight);
+            }
+            public void OnCompleted() { }
+            public void OnError(Exception error) { }
+        }
 
         public static int Generation { get; private set; }
         public static Assembly App { get; private set; }
@@ -99,12 +115,12 @@ namespace Android
             RunQueue();
         }
 
-        /// <summary>Runs the UI queue until nothing has arrived for settleMs (HTTP answers on loopback come well within it).</summary>
+        /// <summary>Runs the UI queue until no HTTP request is in flight and nothing has arrived for settleMs.</summary>
         public static void RunUntilIdle(int settleMs = 300, int maxMs = 5000)
         {
             var end = DateTime.UtcNow.AddMilliseconds(maxMs);
             var quiet = DateTime.UtcNow.AddMilliseconds(settleMs);
-            while (DateTime.UtcNow < end && DateTime.UtcNow < quiet)
+            while (DateTime.UtcNow < end && (DateTime.UtcNow < quiet || httpInFlight > 0))
             {
                 if (RunQueue()) quiet = DateTime.UtcNow.AddMilliseconds(settleMs);
                 else Thread.Sleep(5);
@@ -356,6 +372,7 @@ namespace Android
             if (v.Selected) s += " selected";
             if (v is Android.Webkit.WebView w && w.Url != null) s += " " + w.Url;
             if (v.HasClickHandler || v.TouchListener != null) s += " click";
+            if (v.State != null) s += " " + v.State;
             return s;
         }
     }

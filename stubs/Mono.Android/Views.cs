@@ -78,6 +78,9 @@ namespace Android.Views
 
         internal void SetSize(int w, int h) { width = w; height = h; }
 
+        /// <summary>What the device's screen shows of a view beyond its text, for views that have more to show.</summary>
+        protected internal virtual string State { get { return null; } }
+
         EventHandler click;
         public event EventHandler Click { add { click += value; Clickable = true; } remove { click -= value; } }
         public bool HasClickHandler { get { return click != null; } }

@@ -105,6 +105,9 @@ namespace Mserver
                 ["chargingStandard.do"] = (q, r) => Quote(q),
                 ["publishTingChe.do"] = (q, r) => Park(q),
                 ["tingcheStatus.do"] = (q, r) => ParkingStatus(q["id"]),
+                ["cityList.do"] = (q, r) => Ok("", data.cities.Select(PlaceOf)),
+                ["areasList.do"] = (q, r) => Ok("", data.areas.Where(a => a.cityId.ToString() == q["cityId"]).Select(a => new { a.id, a.name, a.code, citys = PlaceOf(data.cities.First(c => c.id == a.cityId)) })),
+                ["roadList.do"] = (q, r) => Roads(q["cityId"], q["areaId"]),
             };
         }
 
@@ -283,6 +286,21 @@ namespace Mserver
                 areas = PlaceOf(data.areas.First(a => a.id == road.areaId)), citys = PlaceOf(data.cities.First(c => c.id == road.cityId)),
                 status = Active(p => p.poWei.poweiCode == code) != null ? 1 : 0,
             };
+        }
+
+        /// <summary>The roads of a city and area, with their berth counts: parkingNum in all, hadParkingNum taken, haveParkingNum free.</summary>
+        object Roads(string cityId, string areaId)
+        {
+            return Ok("", data.roads.Where(r => r.cityId.ToString() == cityId && r.areaId.ToString() == areaId).Select(r =>
+            {
+                var berths = data.berths.Where(b => b.roadId == r.id).Select(b => Berth(b.poweiCode)).ToList();
+                int taken = berths.Count(b => b.status == 1);
+                return new
+                {
+                    r.id, r.name, parkingNum = berths.Count, hadParkingNum = taken, haveParkingNum = berths.Count - taken, r.code, r.longitude, r.dimension,
+                    citys = PlaceOf(data.cities.First(c => c.id == r.cityId)), areas = PlaceOf(data.areas.First(a => a.id == r.areaId)), roadType = (Place)null,
+                };
+            }));
         }
 
         object BerthList(NameValueCollection q)
