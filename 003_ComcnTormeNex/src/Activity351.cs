@@ -52,6 +52,7 @@ namespace Com.cn.TormeNex
 			if (ll != null) {
 				ll.SetBackgroundResource(Resource.Drawable.按钮2);
 			}
+			web.gWEB_停车管理.停车记录列表(UserWeb.g用户信息.id.ToString(), g停车时间, 1, 20, cbEvent);
 		}
 		private void cbEvent (bool flg,string v)
 		{

@@ -369,8 +369,9 @@ namespace Android
             var s = "#" + (ResourceName("Id", v.Id) ?? v.Id.ToString()) + " " + v.GetType().Name;
             if (v is TextView t) s += " \"" + t.Text + "\"";
             if (v is CompoundButton cb && cb.Checked) s += " checked";
+            if (v is ImageView iv && iv.Drawable is Android.Graphics.Drawables.BitmapDrawable bd && bd.Bitmap != null) s += " " + bd.Bitmap.Width + "x" + bd.Bitmap.Height;
             if (v.Selected) s += " selected";
-            if (v is Android.Webkit.WebView w && w.Url != null) s += " " + w.Url;
+            if (v is Android.Webkit.WebView w) s += w.Data != null ? " \"" + w.Data + "\"" : " " + w.Url;
             if (v.HasClickHandler || v.TouchListener != null) s += " click";
             if (v.State != null) s += " " + v.State;
             return s;

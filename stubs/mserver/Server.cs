@@ -49,6 +49,9 @@ namespace Mserver
         public List<Area> areas = new List<Area>();
         public List<Road> roads = new List<Road>();
         public List<BerthSeed> berths = new List<BerthSeed>();
+        public List<JsonElement> news = new List<JsonElement>();
+        public List<JsonElement> manuals = new List<JsonElement>();
+        public JsonElement about;
     }
 
     public class BerthInfo { public int id; public string poweiCode, electricity = "", voltage = "", poWeiSendTime = "", changetime = ""; public int status; public string citys, areas, road; }
@@ -73,11 +76,14 @@ namespace Mserver
         readonly Dictionary<string, Func<NameValueCollection, HttpListenerRequest, object>> routes;
         readonly SeedData data;
         readonly Random random = new Random();
+        readonly string pictureDir;
         HttpListener listener;
 
         public List<User> Users { get; } = new List<User>();
         public List<PayRecord> Pays { get; } = new List<PayRecord>();
         public List<Parking> Parkings { get; } = new List<Parking>();
+        /// <summary>Uploaded pictures by name; si.do serves them, and the data file's pictures folder.</summary>
+        public Dictionary<string, byte[]> Pictures { get; } = new Dictionary<string, byte[]>();
         /// <summary>The auth code last issued to each phone.</summary>
         public Dictionary<string, string> AuthCodes { get; } = new Dictionary<string, string>();
         public string Url { get; private set; }
@@ -87,6 +93,7 @@ namespace Mserver
         {
             dataFile = dataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json");
             data = JsonSerializer.Deserialize<SeedData>(File.ReadAllText(dataFile), json);
+            pictureDir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "pictures");
             routes = new Dictionary<string, Func<NameValueCollection, HttpListenerRequest, object>>
             {
                 ["getAuthCode.do"] = (q, r) => AuthCode(q["phone"], false),
@@ -105,6 +112,10 @@ namespace Mserver
                 ["chargingStandard.do"] = (q, r) => Quote(q),
                 ["publishTingChe.do"] = (q, r) => Park(q),
                 ["tingcheStatus.do"] = (q, r) => ParkingStatus(q["id"]),
+                ["findInformation.do"] = (q, r) => Page(data.news, q),
+                ["findOperationManual.do"] = (q, r) => Page(data.manuals, q),
+                ["aboutour.do"] = (q, r) => Ok("关于铂车通", new[] { data.about }),
+                ["findTingChe.do"] = (q, r) => ParkingList(q),
                 ["cityList.do"] = (q, r) => Ok("", data.cities.Select(PlaceOf)),
                 ["areasList.do"] = (q, r) => Ok("", data.areas.Where(a => a.cityId.ToString() == q["cityId"]).Select(a => new { a.id, a.name, a.code, citys = PlaceOf(data.cities.First(c => c.id == a.cityId)) })),
                 ["roadList.do"] = (q, r) => Roads(q["cityId"], q["areaId"]),
@@ -130,6 +141,11 @@ namespace Mserver
             var path = ctx.Request.Url.AbsolutePath.Substring("/mserver/ms/".Length);
             var query = HttpUtility.ParseQueryString(ctx.Request.Url.Query, Encoding.UTF8);
             Log.WriteLine("[mserver] " + ctx.Request.HttpMethod + " " + path + HttpUtility.UrlDecode(ctx.Request.Url.Query));
+            if (path == "si.do")
+            {
+                ServePicture(ctx, query["in"] ?? "");
+                return;
+            }
             object answer;
             try
             {
@@ -141,6 +157,29 @@ namespace Mserver
             ctx.Response.ContentType = "application/json; charset=utf-8";
             ctx.Response.OutputStream.Write(body, 0, body.Length);
             ctx.Response.Close();
+        }
+
+        void ServePicture(HttpListenerContext ctx, string name)
+        {
+            byte[] bytes;
+            lock (gate) Pictures.TryGetValue(name, out bytes);
+            var file = Path.Combine(pictureDir, Path.GetFileName(name));
+            if (bytes == null && File.Exists(file)) bytes = File.ReadAllBytes(file);
+            if (bytes == null) ctx.Response.StatusCode = 404;
+            else
+            {
+                ctx.Response.ContentType = name.EndsWith(".png") ? "image/png" : "image/jpeg";
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            }
+            ctx.Response.Close();
+        }
+
+        /// <summary>A 1-based page (start) of size items.</summary>
+        static object Page<T>(IEnumerable<T> items, NameValueCollection q)
+        {
+            int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
+            var list = items.Skip((start - 1) * size).Take(size).ToList();
+            return list.Count == 0 ? Ok("暂无内容") : Ok("", list);
         }
 
         // ---- the envelope ----
@@ -374,6 +413,16 @@ namespace Mserver
             p.tingcheStatus = over ? 1 : 0;
             p.status = over ? 2 : 1;
             return p;
+        }
+
+        /// <summary>The user's parkings started in the month tingcheTime (yyyy-MM), or in every month when it is empty.</summary>
+        object ParkingList(NameValueCollection q)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            string month = q["tingcheTime"] ?? "";
+            var list = Parkings.Where(p => p.UserId == u.id && p.startDate.StartsWith(month)).Select(State).ToList();
+            return list.Count == 0 ? Ok("没有停车记录") : Page(list, q);
         }
 
         object ParkingStatus(string id)
