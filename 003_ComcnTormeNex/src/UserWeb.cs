@@ -114,7 +114,7 @@ namespace Com.cn.TormeNex
 
     public static string 转码(string s)
     {
-        string outString = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.ASCII.GetBytes(s));
+        string outString = System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetBytes(s));
         return outString;
     
     }

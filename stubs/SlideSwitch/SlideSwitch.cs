@@ -20,6 +20,8 @@ namespace XamarinSlideSwitch
         public void SetShapeType(int shapeType) { ShapeType = shapeType; }
         public void SetSlideListener(ISlideListener listener) { this.listener = listener; }
 
+        protected override string State { get { return IsOpen ? "on" : "off"; } }
+
         public override void Tap()
         {
             IsOpen = !IsOpen;

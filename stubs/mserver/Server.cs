@@ -103,6 +103,8 @@ namespace Mserver
                 ["forgotpass.do"] = (q, r) => ForgotPassword(q),
                 ["userdetail.do"] = (q, r) => UserDetail(q["id"]),
                 ["payList.do"] = (q, r) => PayList(q),
+                ["setUpSound.do"] = (q, r) => SetSound(q),
+                ["alterUser.do"] = (q, r) => AlterUser(q, r),
                 ["rechargeSuccess.do"] = (q, r) => Recharge(q, false),
                 ["biaoqianRecharge.do"] = (q, r) => Recharge(q, true),
                 ["setUpPayPassword.do"] = (q, r) => SetPayPassword(q),
@@ -267,6 +269,70 @@ namespace Mserver
             if (pay) u.payPassword = q["newpassword"]; else u.Password = q["newpassword"];
             u.modifyDate = Now();
             return Ok("修改密码成功！");
+        }
+
+        object SetSound(NameValueCollection q)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            u.isSound = q["isSound"] == "1" ? 1 : 0;
+            return Ok("设置成功！");
+        }
+
+        /// <summary>Updates the car data; a multipart body's part "head" becomes the user's head picture, served by si.do.</summary>
+        object AlterUser(NameValueCollection q, HttpListenerRequest r)
+        {
+            var u = ById(q["id"]);
+            if (u == null) return Fail("用户不存在！");
+            if (r.HttpMethod != "POST") return Fail("请使用POST提交！");
+            var head = FilePart(r, "head");
+            if (head.data != null)
+            {
+                var ext = Path.GetExtension(head.fileName ?? "").TrimStart('.').ToLowerInvariant();
+                var name = "head" + u.id + "_" + (Pictures.Count + 1) + "." + (ext == "" ? "jpg" : ext);
+                Pictures[name] = head.data;
+                u.head = new PicInfo { id = Pictures.Count, photoUrl = name, name = Path.GetFileName(head.fileName), size = head.data.Length.ToString(), extname = ext };
+            }
+            u.carNum = q["carNum"] ?? u.carNum;
+            u.carColor = q["carColor"] ?? u.carColor;
+            u.carModel = q["carModel"] ?? u.carModel;
+            u.modifyDate = Now();
+            return Ok("更新用户详细信息成功！", new[] { u });
+        }
+
+        /// <summary>The bytes and file name of a part of a multipart/form-data body.</summary>
+        static (byte[] data, string fileName) FilePart(HttpListenerRequest r, string name)
+        {
+            var type = r.ContentType ?? "";
+            int b = type.IndexOf("boundary=");
+            if (!type.StartsWith("multipart/form-data") || b < 0) return (null, null);
+            var boundary = Encoding.ASCII.GetBytes("--" + type.Substring(b + 9).Trim('"'));
+            var ms = new MemoryStream();
+            r.InputStream.CopyTo(ms);
+            var body = ms.ToArray();
+            int at = IndexOf(body, boundary, 0);
+            while (at >= 0)
+            {
+                int headEnd = IndexOf(body, Encoding.ASCII.GetBytes("\r\n\r\n"), at);
+                int next = IndexOf(body, boundary, at + boundary.Length);
+                if (headEnd < 0 || next < 0) break;
+                var headers = Encoding.UTF8.GetString(body, at, headEnd - at);
+                if (headers.Contains("name=\"" + name + "\"") || headers.Contains("name=" + name + ";"))
+                {
+                    int f = headers.IndexOf("filename=\"");
+                    var fileName = f < 0 ? null : headers.Substring(f + 10, headers.IndexOf('"', f + 10) - f - 10);
+                    return (body.Skip(headEnd + 4).Take(next - 2 - headEnd - 4).ToArray(), fileName);
+                }
+                at = next;
+            }
+            return (null, null);
+        }
+
+        static int IndexOf(byte[] data, byte[] what, int from)
+        {
+            for (int i = from; i <= data.Length - what.Length; i++)
+                if (data.AsSpan(i, what.Length).SequenceEqual(what)) return i;
+            return -1;
         }
 
         object UserDetail(string id)
