@@ -33,7 +33,7 @@ static class Program
                     case "back": Host.Back(); break;
                     case "wait": Host.Run(int.Parse(a1)); break;
                     case "start": Host.Start(a1); break;
-                    case "startservice": Host.StartService(a1); break;
+                    case "startservice": Host.StartService(a1); Console.WriteLine("[service] " + a1 + " OnStartCommand ran"); break;
                     case "pick": Host.Pick(a1 == "cancel" ? null : a1); break;
                     case "marker": Marker(int.Parse(a1)); break;
                     case "gps": Host.Latitude = double.Parse(a1); Host.Longitude = double.Parse(rest); break;

@@ -118,8 +118,23 @@ namespace Android.Content
         public const string SchemeFile = "file";
         internal ContentResolver() { }
 
-        /// <summary>No content provider runs on the stand-in: a query finds nothing.</summary>
-        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder) { return null; }
+        /// <summary>The media provider: a content link in the device's media table (Host.Media) gives one row with its file in _data.</summary>
+        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
+        {
+            return Host.Media.TryGetValue(uri.ToString(), out var path) ? new Row(projection, path) : null;
+        }
+
+        sealed class Row : Java.Lang.Object, Android.Database.ICursor
+        {
+            readonly string[] columns;
+            readonly string data;
+            bool onRow;
+            public Row(string[] columns, string data) { this.columns = columns; this.data = data; }
+            public bool MoveToFirst() { return onRow = true; }
+            public int GetColumnIndex(string columnName) { return System.Array.IndexOf(columns, columnName); }
+            public string GetString(int columnIndex) { return onRow && columns[columnIndex] == Android.Provider.MediaStore.MediaColumns.Data ? data : null; }
+            public void Close() { onRow = false; }
+        }
     }
 }
 

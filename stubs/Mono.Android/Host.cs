@@ -54,6 +54,8 @@ namespace Android
         public static List<Intent> Outside { get; } = new List<Intent>();
         public static List<(BroadcastReceiver, IntentFilter)> Receivers { get; } = new List<(BroadcastReceiver, IntentFilter)>();
         public static Dictionary<int, Notification> Notifications { get; } = new Dictionary<int, Notification>();
+        /// <summary>The device's media table: content links and their files.</summary>
+        public static Dictionary<string, string> Media { get; } = new Dictionary<string, string>();
 
         /// <summary>The device's settings, which the location and telephony services answer from.</summary>
         public static double Latitude { get; set; } = 39.9151;
@@ -83,9 +85,11 @@ namespace Android
             RunUntilIdle();
         }
 
+        /// <summary>A component of the app or of a library it merged into its manifest, by class name or full name.</summary>
         public static Type AppType(string name)
         {
-            return App.GetTypes().FirstOrDefault(t => t.Name == name || t.FullName == name) ?? throw new ArgumentException("no class " + name + " in the app");
+            return new[] { App }.Concat(AppDomain.CurrentDomain.GetAssemblies()).SelectMany(a => a.IsDynamic ? new Type[0] : a.GetTypes())
+                .FirstOrDefault(t => (t.Name == name || t.FullName == name) && typeof(Context).IsAssignableFrom(t)) ?? throw new ArgumentException("no class " + name + " in the app");
         }
 
         // ---- the UI thread ----

@@ -9,6 +9,16 @@ namespace Android
             public const int SlideOutRight = 17432579;
         }
 
+        public sealed class Layout
+        {
+            public const int SimpleListItem1 = 17367043;
+        }
+
+        public sealed class Id
+        {
+            public const int Text1 = 16908308;
+        }
+
         public sealed class Style
         {
             public const int ThemeDialog = 16973835;

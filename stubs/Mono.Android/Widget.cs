@@ -108,6 +108,23 @@ namespace Android.Widget
         public void NotifyDataSetChanged() { Changed?.Invoke(); }
     }
 
+    /// <summary>One TextView row (id Text1) for each item, with the item's text.</summary>
+    public class ArrayAdapter<T> : BaseAdapter
+    {
+        readonly Context context;
+        readonly IList<T> items;
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) { this.context = context; items = objects; }
+        public override int Count { get { return items.Count; } }
+        public override Java.Lang.Object GetItem(int position) { return items[position]?.ToString(); }
+        public override long GetItemId(int position) { return position; }
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var row = convertView as TextView ?? new TextView(context) { Id = Android.Resource.Id.Text1 };
+            row.Text = items[position]?.ToString();
+            return row;
+        }
+    }
+
     /// <summary>Holds one row view for each adapter item, built through the adapter's GetView.</summary>
     public abstract class AdapterView : ViewGroup
     {

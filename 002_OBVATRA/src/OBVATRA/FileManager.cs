@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using Android.Widget;
@@ -225,15 +226,18 @@ namespace  OBVATRA
             //GetDirectories( ) 返回一个DirectoryInfo 对象数组。 
             DirectoryInfo[] dirInfos = dir.GetDirectories();  //目录
             FileInfo[] fileInfos = dir.GetFiles();  //文件
+            var names = new System.Collections.Generic.List<string>();
             //循环枚举目录。   
-            foreach (DirectoryInfo fdir in dirInfos)
+            foreach (DirectoryInfo fdir in dirInfos.OrderBy(f => f.Name))
             {
-
+                names.Add(fdir.Name);
             }
             //循环枚举文件。  
-            foreach (FileInfo fci in fileInfos)
+            foreach (FileInfo fci in fileInfos.OrderBy(f => f.Name))
             {
+                names.Add(fci.Name);
             }
+            FilesView.Adapter = new ArrayAdapter<string>(FilesView.Context, Android.Resource.Layout.SimpleListItem1, names);
 
 
 
