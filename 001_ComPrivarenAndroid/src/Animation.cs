@@ -4,19 +4,6 @@ using Android.Runtime;
 namespace Com.Privaren.Android {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.privaren.android']/interface[@name='Animation']"
 	[global::Android.Runtime.Register ("com/privaren/android/Animation", DoNotGenerateAcw=true)]
-	partial interface IAnimation : global::Android.Runtime.IJavaObject {
-
-
-#region Java API
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.privaren.android']/interface[@name='Animation']/method[@name='update' and count(parameter)=2 and parameter[1][@type='com.privaren.android.GestureImageView'] and parameter[2][@type='long']]"
-		bool Update (global::Com.Privaren.Android.GestureImageView p0, long p1);
-#endregion
-	}
-
-
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.privaren.android']/interface[@name='Animation']"
-	[global::Android.Runtime.Register ("com/privaren/android/Animation", DoNotGenerateAcw=true)]
 	internal class IAnimationInvoker : global::Java.Lang.Object, global::Com.Privaren.Android.IAnimation {
 		IntPtr class_ref;
 

@@ -13,7 +13,9 @@ namespace Java.Lang
         static readonly Dictionary<IntPtr, WeakReference<Object>> objects = new Dictionary<IntPtr, WeakReference<Object>>();
         IntPtr handle;
 
-        public Object() { SetHandle(new IntPtr(Interlocked.Increment(ref nextHandle)), JniHandleOwnership.DoNotTransfer); }
+        public Object() { SetHandle(NewHandle(), JniHandleOwnership.DoNotTransfer); }
+
+        internal static IntPtr NewHandle() { return new IntPtr(Interlocked.Increment(ref nextHandle)); }
         public Object(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 
         public IntPtr Handle { get { return handle; } }

@@ -31,14 +31,18 @@ namespace Android.Views
         public Keycode KeyCode { get; }
     }
 
+    /// <summary>A touch event with one pointer, or two for a pinch.</summary>
     public sealed class MotionEvent : InputEvent
     {
-        public MotionEvent(MotionEventActions action, float x, float y) { Action = action; X = x; Y = y; }
+        readonly float[] xs, ys;
+        public MotionEvent(MotionEventActions action, float x, float y) { Action = action; xs = new[] { x }; ys = new[] { y }; }
+        public MotionEvent(MotionEventActions action, float x, float y, float x2, float y2) { Action = action; xs = new[] { x, x2 }; ys = new[] { y, y2 }; }
         public MotionEventActions Action { get; }
-        public float X { get; }
-        public float Y { get; }
-        public float GetX() { return X; }
-        public float GetY() { return Y; }
+        public int PointerCount { get { return xs.Length; } }
+        public float GetX() { return xs[0]; }
+        public float GetY() { return ys[0]; }
+        public float GetX(int pointerIndex) { return xs[pointerIndex]; }
+        public float GetY(int pointerIndex) { return ys[pointerIndex]; }
     }
 
     public class GestureDetector : Java.Lang.Object
@@ -56,6 +60,7 @@ namespace Android.Views
         int width, height;
 
         public View(Context context) { Context = context; }
+        protected View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public interface IOnTouchListener : Android.Runtime.IJavaObject
         {

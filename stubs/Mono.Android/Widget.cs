@@ -82,7 +82,7 @@ namespace Android.Widget
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
-        protected ImageView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(null) { }
+        protected ImageView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Drawable Drawable { get; private set; }
         public void SetImageDrawable(Drawable drawable) { Drawable = drawable; }
         public void SetImageBitmap(Bitmap bm) { Drawable = bm == null ? null : new BitmapDrawable(bm); }
