@@ -6,18 +6,26 @@ namespace ComcnTormeNex.Tests
 {
     public class AccountTests
     {
+        /// <summary>On the register screen, asks for a code for the phone; the server's code.</summary>
+        static string RequestCode(Mserver.Server server, string phone)
+        {
+            App.BootToLogin();
+            Host.Tap("linearLayout4");
+            Host.Type("editText1", phone);
+            Host.Tap("textView9");
+            Assert.True(Host.RunUntil(() => server.AuthCodes.ContainsKey(phone)));
+            Host.RunUntilIdle();
+            return server.AuthCodes[phone];
+        }
+
         [Fact]
         public void RegisterWithTheSmsCode()
         {
             var server = App.StartServer();
-            App.BootToLogin();
-            Host.Tap("linearLayout4");
-            Host.Type("editText1", "13800000001");
-            Host.Tap("textView9");
-            Assert.True(Host.RunUntil(() => server.AuthCodes.ContainsKey("13800000001")));
+            var code = RequestCode(server, "13800000001");
             Assert.True(Host.RunUntil(() => App.Text("textView9") == SysInit.验证码倒计时时间 + "秒"), "no countdown");
             Host.Type("editText2", "pw1");
-            Host.Type("editText3", server.AuthCodes["13800000001"]);
+            Host.Type("editText3", code);
             Host.Tap("linearLayout3");
             Assert.True(App.Toasted("注册成功！"));
             Assert.True(Host.RunUntil(() => Host.Current is Activity010));
@@ -28,14 +36,9 @@ namespace ComcnTormeNex.Tests
         public void RegisterWithAWrongCodeIsRefused()
         {
             var server = App.StartServer();
-            App.BootToLogin();
-            Host.Tap("linearLayout4");
-            Host.Type("editText1", "13800000002");
-            Host.Tap("textView9");
-            Assert.True(Host.RunUntil(() => server.AuthCodes.ContainsKey("13800000002")));
-            Host.RunUntilIdle();
+            var code = RequestCode(server, "13800000002");
             Host.Type("editText2", "pw");
-            Host.Type("editText3", "000000" == server.AuthCodes["13800000002"] ? "111111" : "000000");
+            Host.Type("editText3", code == "000000" ? "111111" : "000000");
             Host.Tap("linearLayout3");
             Assert.True(App.Toasted("验证码不正确！"));
             Assert.Empty(server.Users);
