@@ -7,7 +7,7 @@ using Android;
 
 static class Program
 {
-    static int toasts, intents;
+    static int toasts, intents, routes;
 
     static void Main()
     {
@@ -59,6 +59,9 @@ static class Program
         foreach (var l in Host.Describe()) Console.WriteLine(l);
         foreach (var t in Host.Toasts.Skip(toasts)) Console.WriteLine("[toast] " + t);
         foreach (var i in Host.Outside.Skip(intents)) Console.WriteLine("[intent] " + i);
+        foreach (var r in Com.Baidu.Mapapi.Navi.BaiduMapNavigation.Routes.Skip(routes))
+            Console.WriteLine($"[navi] {r.StartText} ({r.Start.Latitude},{r.Start.Longitude}) -> {r.EndText} ({r.End.Latitude},{r.End.Longitude})");
+        routes = Com.Baidu.Mapapi.Navi.BaiduMapNavigation.Routes.Count;
         toasts = Host.Toasts.Count;
         intents = Host.Outside.Count;
     }
