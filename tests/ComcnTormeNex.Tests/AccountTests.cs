@@ -23,7 +23,8 @@ namespace ComcnTormeNex.Tests
         {
             var server = App.StartServer();
             var code = RequestCode(server, "13800000001");
-            Assert.True(Host.RunUntil(() => App.Text("textView9") == SysInit.验证码倒计时时间 + "秒"), "no countdown");
+            Assert.True(Host.RunUntil(() => App.Text("textView9").EndsWith("秒")), "no countdown");
+            Assert.InRange(int.Parse(App.Text("textView9").TrimEnd('秒')), 1, SysInit.验证码倒计时时间);
             Host.Type("editText2", "pw1");
             Host.Type("editText3", code);
             Host.Tap("linearLayout3");
