@@ -135,10 +135,9 @@ namespace Com.Baidu.Mapapi.Map
     {
         public MapView(Context context) : base(context) { }
         public BaiduMap Map { get; } = new BaiduMap();
-        public bool Paused { get; private set; }
         public void OnDestroy() { }
-        public void OnPause() { Paused = true; }
-        public void OnResume() { Paused = false; }
+        public void OnPause() { }
+        public void OnResume() { }
         public override void Tap() { if (Map.Markers.Count > 0) Map.ClickMarker(0); }
 
         /// <summary>What the screen shows of the map: its centre and its markers.</summary>
@@ -178,10 +177,8 @@ namespace Com.Baidu.Location
         public int PoiNumber { get; set; }
         public int Priority { get; set; }
         public int ScanSpan { get; set; }
-        public bool CacheDisabled { get; private set; }
-        public bool PoiExtraInfo { get; private set; }
-        public void DisableCache(bool cacheDisable) { CacheDisabled = cacheDisable; }
-        public void SetPoiExtraInfo(bool extraInfo) { PoiExtraInfo = extraInfo; }
+        public void DisableCache(bool cacheDisable) { }
+        public void SetPoiExtraInfo(bool extraInfo) { }
     }
 
     /// <summary>The device's GPS: it reports Host's position to its listeners on the UI thread, every ScanSpan ms (once when under 1000).</summary>

@@ -143,11 +143,7 @@ namespace Android.App
         public int LedOnMS { get; set; }
     }
 
-    public class NotificationManager : Java.Lang.Object
-    {
-        /// <summary>The host keeps the posted notifications.</summary>
-        public void Notify(int id, Notification notification) { Host.Notifications[id] = notification; }
-    }
+    public class NotificationManager : Java.Lang.Object { }
 
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
@@ -158,7 +154,6 @@ namespace Android.App
         public Context Context { get; }
         public Window Window { get { return window; } }
         public string Title { get; private set; }
-        public bool IsShowing { get { return Host.Dialogs.Contains(this); } }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual void SetTitle(string title) { Title = title; }
@@ -177,7 +172,6 @@ namespace Android.App
         }
 
         public void Dismiss() { Host.OnUiThread(() => Host.Dialogs.Remove(this)); }
-        public void Cancel() { Dismiss(); }
     }
 
     public class AlertDialog : Dialog

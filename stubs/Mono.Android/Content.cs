@@ -79,7 +79,6 @@ namespace Android.Content
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionPick = "android.intent.action.PICK";
-        public const string ActionGetContent = "android.intent.action.GET_CONTENT";
         public const string CategoryHome = "android.intent.category.HOME";
 
         public Intent() { }
@@ -175,13 +174,11 @@ namespace Android.OS
         public virtual void HandleMessage(Message msg) { }
         public Message ObtainMessage() { return new Message { Target = this }; }
         public bool SendMessage(Message msg) { Host.Enqueue(() => HandleMessage(msg)); return true; }
-        public bool Post(Action action) { Host.Enqueue(action); return true; }
     }
 
     public class Environment : Java.Lang.Object
     {
         public static string DirectoryDownloads { get { return "Download"; } }
-        public static string DirectoryPictures { get { return "Pictures"; } }
 
         /// <summary>The device's shared storage is a folder under the system's temp folder.</summary>
         public static Java.IO.File GetExternalStoragePublicDirectory(string type)

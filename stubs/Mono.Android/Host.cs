@@ -53,7 +53,6 @@ namespace Android
         /// <summary>Intents that leave the app: the browser, HOME, the camera and the gallery.</summary>
         public static List<Intent> Outside { get; } = new List<Intent>();
         public static List<(BroadcastReceiver, IntentFilter)> Receivers { get; } = new List<(BroadcastReceiver, IntentFilter)>();
-        public static Dictionary<int, Notification> Notifications { get; } = new Dictionary<int, Notification>();
         /// <summary>The device's media table: content links and their files.</summary>
         public static Dictionary<string, string> Media { get; } = new Dictionary<string, string>();
 
@@ -68,7 +67,7 @@ namespace Android
             Generation++;
             ui = Thread.CurrentThread;
             queue = new ConcurrentQueue<Action>();
-            Stack.Clear(); Dialogs.Clear(); Toasts.Clear(); Outside.Clear(); Receivers.Clear(); Notifications.Clear(); services.Clear(); names.Clear();
+            Stack.Clear(); Dialogs.Clear(); Toasts.Clear(); Outside.Clear(); Receivers.Clear(); services.Clear(); names.Clear();
             strings = null; pendingPick = null; Application = null;
             App = app;
             var dir = Path.GetDirectoryName(app.Location);

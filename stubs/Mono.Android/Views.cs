@@ -38,7 +38,6 @@ namespace Android.Views
         public MotionEvent(MotionEventActions action, float x, float y) { Action = action; xs = new[] { x }; ys = new[] { y }; }
         public MotionEvent(MotionEventActions action, float x, float y, float x2, float y2) { Action = action; xs = new[] { x, x2 }; ys = new[] { y, y2 }; }
         public MotionEventActions Action { get; }
-        public int PointerCount { get { return xs.Length; } }
         public float GetX() { return xs[0]; }
         public float GetY() { return ys[0]; }
         public float GetX(int pointerIndex) { return xs[pointerIndex]; }
@@ -79,7 +78,6 @@ namespace Android.Views
         public bool Enabled { get; set; } = true;
         public bool Selected { get; set; }
         public Drawable Background { get; private set; }
-        public ViewGroup.LayoutParams LayoutParameters { get; set; }
 
         internal void SetSize(int w, int h) { width = w; height = h; }
 
@@ -196,10 +194,7 @@ namespace Android.Views
         }
 
         public View DecorView { get { return decor; } }
-        public View Content { get { return decor.Children.Count > 0 ? decor.Children[0] : null; } }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
-        public List<WindowFeatures> Features { get; } = new List<WindowFeatures>();
-        public WindowManagerFlags Flags { get; private set; }
 
         internal void SetContent(View view)
         {
@@ -208,8 +203,8 @@ namespace Android.Views
         }
 
         public View FindViewById(int id) { return decor.FindViewById(id); }
-        public bool RequestFeature(WindowFeatures featureId) { Features.Add(featureId); return true; }
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
+        public bool RequestFeature(WindowFeatures featureId) { return true; }
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
         public void SetGravity(GravityFlags gravity) { Attributes.Gravity = gravity; }
     }
 

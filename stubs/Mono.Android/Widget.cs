@@ -198,8 +198,7 @@ namespace Android.Widget
     public abstract class AbsSpinner : AdapterView
     {
         public AbsSpinner(Context context) : base(context) { }
-        public int SelectedItemPosition { get; private set; }
-        public void SetSelection(int position) { SelectedItemPosition = position; Select(position); }
+        public void SetSelection(int position) { Select(position); }
     }
 
     public class Spinner : AbsSpinner

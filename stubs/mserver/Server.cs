@@ -176,11 +176,16 @@ namespace Mserver
             ctx.Response.Close();
         }
 
-        /// <summary>A 1-based page (start) of size items.</summary>
-        static object Page<T>(IEnumerable<T> items, NameValueCollection q)
+        /// <summary>A 1-based page (start) of size items, 20 when no size is given.</summary>
+        static List<T> PageOf<T>(IEnumerable<T> items, NameValueCollection q)
         {
             int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
-            var list = items.Skip((start - 1) * size).Take(size).ToList();
+            return items.Skip((start - 1) * size).Take(size).ToList();
+        }
+
+        static object Page<T>(IEnumerable<T> items, NameValueCollection q)
+        {
+            var list = PageOf(items, q);
             return list.Count == 0 ? Ok("暂无内容") : Ok("", list);
         }
 
@@ -369,9 +374,7 @@ namespace Mserver
             var u = ById(q["id"]);
             if (u == null) return Fail("用户不存在！");
             int.TryParse(q["payType"], out int type);
-            int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
-            var list = Pays.Where(p => p.UserId == u.id && (type == 0 || p.payType == type)).OrderByDescending(p => p.id).Skip((start - 1) * size).Take(size).ToList();
-            return Ok("", list);
+            return Ok("", PageOf(Pays.Where(p => p.UserId == u.id && (type == 0 || p.payType == type)).OrderByDescending(p => p.id), q));
         }
     
         // ---- berths and parking ----
@@ -410,12 +413,11 @@ namespace Mserver
 
         object BerthList(NameValueCollection q)
         {
-            int start = Math.Max(1, int.TryParse(q["start"], out int s) ? s : 1), size = int.TryParse(q["size"], out int z) && z > 0 ? z : 20;
-            var list = data.berths.Select(b => Berth(b.poweiCode)).Where(b =>
+            var list = PageOf(data.berths.Select(b => Berth(b.poweiCode)).Where(b =>
                 (string.IsNullOrEmpty(q["poweiCode"]) || b.poweiCode == q["poweiCode"]) &&
                 (string.IsNullOrEmpty(q["roadId"]) || b.road.id.ToString() == q["roadId"]) &&
                 (string.IsNullOrEmpty(q["areaId"]) || b.areas.id.ToString() == q["areaId"]) &&
-                (string.IsNullOrEmpty(q["cityId"]) || b.citys.id.ToString() == q["cityId"])).Skip((start - 1) * size).Take(size).ToList();
+                (string.IsNullOrEmpty(q["cityId"]) || b.citys.id.ToString() == q["cityId"])), q);
             return list.Count == 0 ? Fail("没有找到该泊位！") : Ok("", list);
         }
 

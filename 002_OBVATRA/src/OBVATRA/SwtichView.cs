@@ -11,7 +11,6 @@ namespace OBVATRA
     {
         List<View> gtabs;
         public event Action<object, int> ItemClicked;
-        public int Index { get; private set; }
 
         public SwtichView(List<View> tabs)
         {
@@ -26,7 +25,6 @@ namespace OBVATRA
 
         public void SetIndex(int index)
         {
-            Index = index;
             for (int i = 0; i < gtabs.Count; i++)
                 if (gtabs[i] != null)
                     gtabs[i].Selected = i == index;
