@@ -1305,7 +1305,7 @@ namespace Com.Privaren.Android
 			}
 		}
 
-		public event EventHandler<global::Com.Privaren.Android.TouchEventArgs> Touch {
+		public event EventHandler<TouchEventArgs> Touch {
 			add {
 				Java.Interop.EventHelper.AddEventHandler<global::Com.Privaren.Android.IGestureImageViewListener, global::Com.Privaren.Android.IGestureImageViewListenerImplementor> (
 						ref weak_implementor___SetGestureImageViewListener,

@@ -49,6 +49,7 @@ namespace Com.cn.TormeNex
 			if (ll != null) {
 				ll.Clickable = true;
 				ll.Click += delegate {
+					Activity351.g停车时间 = "";
 					GuiInfo.ShowView (this, typeof (Activity351));
 				};
 			}

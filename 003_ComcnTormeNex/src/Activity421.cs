@@ -53,13 +53,13 @@ namespace Com.cn.TormeNex
             if (lab2.Text == "") { DialogE.ShowInfo(this, "", "请输入新密码！"); return; }
             if (lab2.Text != lab3.Text) { DialogE.ShowInfo(this, "", "两次输入的密码不一致！"); return; }
             string id = UserWeb.g用户信息.id.ToString();
+            DialogE.ShowProgress(this, "", "提交中...");
             if (index == 0)
                 web.gWEB_用户管理.G用户管理_重置登录密码(id, lab1.Text, lab2.Text, cbEvent);
             else if (index == 1)
                 web.gWEB_用户管理.G用户管理_重置支付密码(id, lab1.Text, lab2.Text, cbEvent);
             else
                 web.gWEB_用户管理.G用户管理_支付密码设置(id, lab2.Text, cbEvent);
-            DialogE.ShowProgress(this, "", "提交中...");
         }
 
         void cbEvent(bool flg, string v)

@@ -25,6 +25,7 @@ namespace Com.cn.TormeNex
                 return;
             }
             var view = act.LayoutInflater.Inflate(Resource.Layout.traces_input, null);
+            view.FindViewById<EditText>(Resource.Id.editText1).InputType = Android.Text.InputTypes.ClassNumber;
             new AlertDialog.Builder(act)
                 .SetTitle("请输入充值金额（元）")
                 .SetView(view)

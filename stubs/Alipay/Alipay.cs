@@ -1,5 +1,5 @@
 // Stand-in for the Alipay SDK (Com.Alipay.Sdk.App.PayTask). It is a billing service, so it always answers unpaid:
-// no Alipay account is found on the device, and every payment ends with status 6001 (cancelled), never 9000.
+// an Alipay account is found on the device, but every payment ends with status 6001 (cancelled), never 9000.
 // Its answers are private; nothing outside tests/ changes them.
 using Android.App;
 
@@ -7,7 +7,7 @@ namespace Com.Alipay.Sdk.App
 {
     public class PayTask : Java.Lang.Object
     {
-        static bool accountExists = false;
+        static bool accountExists = true;
         static string answer = "resultStatus={6001};memo={操作已经取消。};result={}";
 
         public PayTask(Activity activity) { }

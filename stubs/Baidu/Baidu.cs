@@ -103,7 +103,6 @@ namespace Com.Baidu.Mapapi.Map
         public bool MyLocationEnabled { get; set; }
         public List<Overlay> Overlays { get; } = new List<Overlay>();
         public LatLng Center { get; private set; }
-        public MyLocationData MyLocation { get; private set; }
         public event EventHandler<MarkerClickEventArgs> MarkerClick;
 
         public Overlay AddOverlay(OverlayOptions options)
@@ -114,7 +113,7 @@ namespace Com.Baidu.Mapapi.Map
         }
 
         public void AnimateMapStatus(MapStatusUpdate update) { Center = update.Target; }
-        public void SetMyLocationData(MyLocationData data) { MyLocation = data; }
+        public void SetMyLocationData(MyLocationData data) { }
 
         public List<Marker> Markers { get { return Overlays.OfType<Marker>().ToList(); } }
 

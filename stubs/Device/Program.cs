@@ -12,6 +12,8 @@ static class Program
     static void Main()
     {
         Console.OutputEncoding = System.Text.Encoding.UTF8;
+        if (Environment.GetEnvironmentVariable("MSERVER_URL") == null)
+            Environment.SetEnvironmentVariable("MSERVER_URL", "http://127.0.0.1:8089/mserver/ms/");
         Run(() => Host.Boot(Assembly.Load("ComcnTormeNex")));
         string line;
         while ((line = Console.ReadLine()) != null)

@@ -40,11 +40,7 @@ namespace Android.App
     public class Activity : ContextThemeWrapper
     {
         internal int Generation = Host.Generation;
-        internal bool Resumed, Finishing, Destroyed;
-        internal Activity Requester;
-        internal int RequestCode = -1;
-        internal Result ResultCode = Result.Canceled;
-        internal Intent ResultData;
+        internal bool Resumed, Finishing;
         readonly Window window;
 
         public Activity() { window = new Window(this); }
@@ -53,7 +49,6 @@ namespace Android.App
         public Window Window { get { return window; } }
         public IWindowManager WindowManager { get; } = new WindowManagerImpl();
         public LayoutInflater LayoutInflater { get { return LayoutInflater.From(this); } }
-        public bool IsFinishing { get { return Finishing; } }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnResume() { }
@@ -66,7 +61,7 @@ namespace Android.App
         internal void CallCreate() { OnCreate(null); }
         internal void CallResume() { Resumed = true; OnResume(); }
         internal void CallPause() { Resumed = false; OnPause(); }
-        internal void CallDestroy() { Destroyed = true; OnDestroy(); }
+        internal void CallDestroy() { OnDestroy(); }
         internal void CallResult(int requestCode, Result resultCode, Intent data) { OnActivityResult(requestCode, resultCode, data); }
 
         public bool RequestWindowFeature(WindowFeatures featureId) { return window.RequestFeature(featureId); }
@@ -83,8 +78,6 @@ namespace Android.App
         }
 
         public void StartActivityForResult(Intent intent, int requestCode) { Host.StartActivity(this, intent, requestCode); }
-        public void SetResult(Result resultCode) { ResultCode = resultCode; }
-        public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
         public virtual void Finish() { Host.Finish(this); }
     }
@@ -133,10 +126,7 @@ namespace Android.App
 
     public class Notification : Java.Lang.Object
     {
-        public Notification(int icon, string tickerText, long when) { Icon = icon; TickerText = tickerText; When = when; }
-        public int Icon { get; }
-        public string TickerText { get; }
-        public long When { get; }
+        public Notification(int icon, string tickerText, long when) { }
         public NotificationDefaults Defaults { get; set; }
         public NotificationFlags Flags { get; set; }
         public int LedARGB { get; set; }

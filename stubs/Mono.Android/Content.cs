@@ -25,7 +25,6 @@ namespace Android.Content
         {
             if (Host.Receivers.RemoveAll(r => r.Item1 == receiver) == 0) throw new Java.Lang.IllegalArgumentException("Receiver not registered");
         }
-        public void SendBroadcast(Intent intent) { Host.SendBroadcast(this, intent); }
         public ComponentName StartService(Intent intent) { return Host.StartService(intent); }
 
         public Java.Lang.Object GetSystemService(string name)
@@ -57,16 +56,14 @@ namespace Android.Content
 
     public class IntentFilter : Java.Lang.Object
     {
-        internal readonly List<string> Actions = new List<string>();
-        public IntentFilter() { }
-        public IntentFilter(string action) { Actions.Add(action); }
-        public void AddAction(string action) { Actions.Add(action); }
+        readonly List<string> actions = new List<string>();
+        public void AddAction(string action) { actions.Add(action); }
+        public bool HasAction(string action) { return actions.Contains(action); }
     }
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which) { Which = which; }
-        public int Which { get; }
+        public DialogClickEventArgs(int which) { }
     }
 
     public interface IDialogInterface : Android.Runtime.IJavaObject

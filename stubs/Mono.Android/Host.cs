@@ -172,7 +172,6 @@ namespace Android
             if (Current != null && Current.Resumed) Current.CallPause();
             var act = (Activity)Activator.CreateInstance(type);
             act.Intent = intent;
-            if (requestCode >= 0) { act.Requester = from as Activity; act.RequestCode = requestCode; }
             Stack.Add(act);
             act.CallCreate();
             if (Current == act) act.CallResume();
@@ -189,7 +188,6 @@ namespace Android
             Stack.Remove(a);
             Dialogs.RemoveAll(d => d.Context == a);
             a.CallDestroy();
-            if (a.Requester != null && Stack.Contains(a.Requester)) a.Requester.CallResult(a.RequestCode, a.ResultCode, a.ResultData);
             if (wasTop && Current != null && !Current.Resumed) Current.CallResume();
         }
 
@@ -205,15 +203,6 @@ namespace Android
         }
 
         public static Service GetService(Type type) { return services.TryGetValue(type, out var s) ? s : null; }
-
-        internal static void SendBroadcast(Context from, Intent intent)
-        {
-            OnUiThread(() =>
-            {
-                foreach (var (r, f) in Receivers.ToList())
-                    if (f.Actions.Contains(intent.Action)) r.OnReceive(from, intent);
-            });
-        }
 
         // ---- input, as a user gives it ----
 
@@ -370,7 +359,7 @@ namespace Android
         static string Line(View v)
         {
             var s = "#" + (ResourceName("Id", v.Id) ?? v.Id.ToString()) + " " + v.GetType().Name;
-            if (v is TextView t) s += " \"" + t.Text + "\"";
+            if (v is TextView t) s += " \"" + (t.Masked ? new string('•', t.Text.Length) : t.Text) + "\"";
             if (v is CompoundButton cb && cb.Checked) s += " checked";
             if (v is ImageView iv && iv.Drawable is Android.Graphics.Drawables.BitmapDrawable bd && bd.Bitmap != null) s += " " + bd.Bitmap.Width + "x" + bd.Bitmap.Height;
             if (v.Selected) s += " selected";

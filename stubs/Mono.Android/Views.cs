@@ -9,6 +9,7 @@ using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
+using Android.Text;
 using Android.Util;
 
 namespace Android.Views
@@ -26,9 +27,8 @@ namespace Android.Views
 
     public class KeyEvent : InputEvent
     {
-        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
+        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; }
         public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
     }
 
     /// <summary>A touch event with one pointer, or two for a pinch.</summary>
@@ -75,7 +75,6 @@ namespace Android.Views
         public ViewStates Visibility { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public bool Clickable { get; set; }
-        public bool Enabled { get; set; } = true;
         public bool Selected { get; set; }
         public Drawable Background { get; private set; }
 
@@ -104,7 +103,7 @@ namespace Android.Views
                 consumed |= TouchListener.OnTouch(this, new MotionEvent(MotionEventActions.Down, width / 2f, height / 2f));
                 consumed |= TouchListener.OnTouch(this, new MotionEvent(MotionEventActions.Up, width / 2f, height / 2f));
             }
-            if (!consumed && Enabled) OnClick();
+            if (!consumed) OnClick();
         }
 
         internal virtual void OnClick() { PerformClick(); }
@@ -160,7 +159,7 @@ namespace Android.Views
         public const int ScreenWidth = 480, ScreenHeight = 800;
         public int Width { get { return ScreenWidth; } }
         public int Height { get { return ScreenHeight; } }
-        public void GetMetrics(DisplayMetrics outMetrics) { outMetrics.DensityDpi = DisplayMetricsDensity.Medium; outMetrics.WidthPixels = ScreenWidth; outMetrics.HeightPixels = ScreenHeight; outMetrics.Density = 1; }
+        public void GetMetrics(DisplayMetrics outMetrics) { outMetrics.DensityDpi = DisplayMetricsDensity.Medium; }
     }
 
     public interface IWindowManager : Android.Runtime.IJavaObject
@@ -178,7 +177,6 @@ namespace Android.Views
         public WindowManagerLayoutParams() : base(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent) { }
         public int X { get; set; }
         public int Y { get; set; }
-        public GravityFlags Gravity { get; set; }
     }
 
     /// <summary>A window: its decor view holds the content view, sized to the screen.</summary>
@@ -205,7 +203,7 @@ namespace Android.Views
         public View FindViewById(int id) { return decor.FindViewById(id); }
         public bool RequestFeature(WindowFeatures featureId) { return true; }
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
-        public void SetGravity(GravityFlags gravity) { Attributes.Gravity = gravity; }
+        public void SetGravity(GravityFlags gravity) { }
     }
 
     /// <summary>Builds views from Resources/layout/&lt;name&gt;.axml, the name being the app's Resource.Layout field of that id.</summary>
@@ -248,12 +246,21 @@ namespace Android.Views
             if (vis != null) view.Visibility = vis == "gone" ? ViewStates.Gone : vis == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             var text = (string)e.Attribute(A + "text");
             if (text != null && view is Android.Widget.TextView tv) tv.Text = Host.StringValue(text);
+            var input = (string)e.Attribute(A + "inputType");
+            if (input != null && view is Android.Widget.TextView it) it.InputType = InputTypesOf[input];
             if ((string)e.Attribute(A + "clickable") == "true") view.Clickable = true;
             if ((string)e.Attribute(A + "checked") == "true" && view is Android.Widget.CompoundButton cb) cb.Checked = true;
             if (view is ViewGroup g)
                 foreach (var c in e.Elements()) g.AddView(Build(c, view.Width, view.Height));
             return view;
         }
+
+        static readonly Dictionary<string, InputTypes> InputTypesOf = new Dictionary<string, InputTypes>
+        {
+            { "number", InputTypes.ClassNumber }, { "phone", InputTypes.ClassPhone },
+            { "numberPassword", InputTypes.ClassNumber | InputTypes.NumberVariationPassword },
+            { "textPassword", InputTypes.ClassText | InputTypes.TextVariationPassword },
+        };
 
         static int Size(string value, int parent, int wrap)
         {
@@ -272,9 +279,6 @@ namespace Android.Util
     public class DisplayMetrics : Java.Lang.Object
     {
         public DisplayMetricsDensity DensityDpi { get; set; }
-        public int WidthPixels { get; set; }
-        public int HeightPixels { get; set; }
-        public float Density { get; set; }
     }
 
     public interface IAttributeSet : Android.Runtime.IJavaObject { }

@@ -9,6 +9,9 @@ using Android.Views;
 
 namespace Android.Text
 {
+    [Flags]
+    public enum InputTypes { ClassText = 1, ClassNumber = 2, ClassPhone = 3, NumberVariationPassword = 0x10, TextVariationPassword = 0x80 }
+
     public class TextChangedEventArgs : EventArgs
     {
         public TextChangedEventArgs(string text) { Text = text; }
@@ -44,7 +47,8 @@ namespace Android.Widget
         string text = "";
         public TextView(Context context) : base(context) { }
         public event EventHandler<TextChangedEventArgs> TextChanged;
-        public Color TextColor { get; private set; }
+        public InputTypes InputType { get; set; } = InputTypes.ClassText;
+        internal bool Masked { get { return (InputType & (InputTypes.NumberVariationPassword | InputTypes.TextVariationPassword)) != 0; } }
 
         public string Text
         {
@@ -58,7 +62,7 @@ namespace Android.Widget
             }
         }
 
-        public void SetTextColor(Color color) { TextColor = color; }
+        public void SetTextColor(Color color) { }
     }
 
     public class EditText : TextView { public EditText(Context context) : base(context) { } }
@@ -84,7 +88,6 @@ namespace Android.Widget
         public ImageView(Context context) : base(context) { }
         protected ImageView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Drawable Drawable { get; private set; }
-        public void SetImageDrawable(Drawable drawable) { Drawable = drawable; }
         public void SetImageBitmap(Bitmap bm) { Drawable = bm == null ? null : new BitmapDrawable(bm); }
         public void SetImageResource(int resId) { Drawable = resId == 0 ? null : Resources.GetDrawable(resId); }
     }
@@ -100,12 +103,10 @@ namespace Android.Widget
 
     public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
     {
-        internal event Action Changed;
         public abstract int Count { get; }
         public abstract Java.Lang.Object GetItem(int position);
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
-        public void NotifyDataSetChanged() { Changed?.Invoke(); }
     }
 
     /// <summary>One TextView row (id Text1) for each item, with the item's text.</summary>
@@ -132,16 +133,13 @@ namespace Android.Widget
         public AdapterView(Context context) : base(context) { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
-        public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
         internal IAdapter RawAdapter
         {
             get { return adapter; }
             set
             {
-                if (adapter is BaseAdapter old) old.Changed -= Rebuild;
                 adapter = value;
-                if (adapter is BaseAdapter b) b.Changed += Rebuild;
                 Rebuild();
             }
         }
@@ -166,8 +164,6 @@ namespace Android.Widget
             ItemClick?.Invoke(this, new ItemClickEventArgs(this, row, position, position));
         }
 
-        internal void Select(int position) { ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, Children.Count > position ? Children[position] : null, position, position)); }
-
         public class ItemClickEventArgs : EventArgs
         {
             public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
@@ -177,14 +173,7 @@ namespace Android.Widget
             public long Id { get; }
         }
 
-        public class ItemSelectedEventArgs : EventArgs
-        {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-            public AdapterView Parent { get; }
-            public View View { get; }
-            public int Position { get; }
-            public long Id { get; }
-        }
+        public class ItemSelectedEventArgs : EventArgs { public int Position { get; } }
     }
 
     public abstract class AbsListView : AdapterView { public AbsListView(Context context) : base(context) { } }
@@ -198,7 +187,7 @@ namespace Android.Widget
     public abstract class AbsSpinner : AdapterView
     {
         public AbsSpinner(Context context) : base(context) { }
-        public void SetSelection(int position) { Select(position); }
+        public void SetSelection(int position) { }
     }
 
     public class Spinner : AbsSpinner
@@ -232,10 +221,8 @@ namespace Android.Webkit
         public bool JavaScriptEnabled { get; set; }
         public bool LoadWithOverviewMode { get; set; }
         public bool UseWideViewPort { get; set; }
-        public LayoutAlgorithm Algorithm { get; private set; }
-        public bool SupportZoom { get; private set; }
-        public void SetLayoutAlgorithm(LayoutAlgorithm l) { Algorithm = l; }
-        public void SetSupportZoom(bool support) { SupportZoom = support; }
+        public void SetLayoutAlgorithm(LayoutAlgorithm l) { }
+        public void SetSupportZoom(bool support) { }
     }
 
     /// <summary>A web view renders nothing: it records the URL or the data it was given.</summary>
@@ -246,7 +233,6 @@ namespace Android.Webkit
         public WebSettings Settings { get; } = new Settings_();
         public string Url { get; private set; }
         public string Data { get; private set; }
-        public void LoadUrl(string url) { Url = url; }
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { Url = baseUrl; Data = data; }
     }
 }

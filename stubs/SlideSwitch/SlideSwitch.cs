@@ -15,9 +15,8 @@ namespace XamarinSlideSwitch
         ISlideListener listener;
         public SlideSwitch(Context context) : base(context) { }
         public bool IsOpen { get; private set; }
-        public int ShapeType { get; private set; }
         public void SetState(bool isOpen) { IsOpen = isOpen; }
-        public void SetShapeType(int shapeType) { ShapeType = shapeType; }
+        public void SetShapeType(int shapeType) { }
         public void SetSlideListener(ISlideListener listener) { this.listener = listener; }
 
         protected override string State { get { return IsOpen ? "on" : "off"; } }

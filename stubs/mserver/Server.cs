@@ -463,7 +463,7 @@ namespace Mserver
             var start = DateTime.Now;
             var p = new Parking
             {
-                id = Parkings.Count + 1, UserId = u.id, tingCheNum = "P" + (Parkings.Count + 1).ToString("0000"), carType = carType, isBiaoQianPark = tag ? 1 : 2,
+                id = Parkings.Count + 1, UserId = u.id, tingCheNum = code, carType = carType, isBiaoQianPark = tag ? 1 : 2,
                 status = 1, startDate = start.ToString("yyyy-MM-dd HH:mm:ss"), End = start.AddMinutes(minute), tingCheTime = minute, payFee = User.Money(fee), customer = CustomerOf(u),
                 poWei = new BerthInfo { id = b?.id ?? 0, poweiCode = code, status = 1, citys = b?.citys.name ?? "", areas = b?.areas.name ?? "", road = b?.road.name ?? "" },
             };

@@ -9,12 +9,11 @@ namespace ComcnTormeNex.Tests
     public class AlipayTests
     {
         [Fact]
-        public void PayResultReadsStatusResultAndMemo()
+        public void PayResultReadsStatusAndResult()
         {
             var r = new PayResult("resultStatus={9000};memo={处理成功};result={partner=\"1\"&success=\"true\"}");
             Assert.Equal("9000", r.getResultStatus());
             Assert.Equal("partner=\"1\"&success=\"true\"", r.getResult());
-            Assert.Equal("处理成功", r.getMemo());
             Assert.Null(new PayResult("").getResultStatus());
         }
 

@@ -81,7 +81,7 @@ namespace ComcnTormeNex.Tests
         }
 
         [Fact]
-        public void MonthlyStatementListsTheParkingsOfTheMonth()
+        public void MonthlyStatementListsTheParkingsOfAMonthAndOfEveryMonthAfterIt()
         {
             var server = App.StartServer(App.DataWithBalance("100", "13400000005"));
             App.Register("13400000005", "pw");
@@ -89,16 +89,16 @@ namespace ComcnTormeNex.Tests
             App.Login("13400000005", "pw");
             Host.Tap("linearLayout8");
             Host.Tap("title_right_container4");
-            Host.Tap("LinearLayout5");
-            Assert.IsType<Activity351>(Host.Current);
-            var list = (ListView)Host.Find("ListView1");
-            Assert.True(Host.RunUntil(() => list.ChildCount == 1), "the parking is not listed");
-            Assert.Equal("泊车位编号：P0001", list.GetChildAt(0).FindViewById<TextView>(Com.cn.TormeNex.Resource.Id.Label4).Text);
-            Host.Back();
             Host.Item("ListView1", 0);
             Assert.Equal("2015-08", Activity351.g停车时间);
             Assert.True(App.Toasted("没有停车记录"));
             Assert.Equal(0, ((ListView)Host.Find("ListView1")).ChildCount);
+            Host.Back();
+            Host.Tap("LinearLayout5");
+            Assert.IsType<Activity351>(Host.Current);
+            var list = (ListView)Host.Find("ListView1");
+            Assert.True(Host.RunUntil(() => list.ChildCount == 1), "the parking is not listed");
+            Assert.Equal("泊车位编号：203", list.GetChildAt(0).FindViewById<TextView>(Com.cn.TormeNex.Resource.Id.Label4).Text);
         }
     }
 }

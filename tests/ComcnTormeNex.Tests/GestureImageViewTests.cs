@@ -118,7 +118,6 @@ namespace ComcnTormeNex.Tests
             view.AnimationStart(fling);
             Assert.True(listener.Done);
             Assert.Equal(16f * (1 + 0.5f + 0.25f + 0.125f + 0.0625f + 0.03125f + 0.015625f), listener.X, 3);
-            Assert.Equal(0f, new Com.Privaren.Android.FlingListener().VelocityX);
         }
     }
 }

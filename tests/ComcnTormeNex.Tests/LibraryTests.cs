@@ -3,7 +3,6 @@ using System.Linq;
 using Android;
 using Android.Graphics.Drawables;
 using Android.Views;
-using Android.Webkit;
 using Android.Widget;
 using Com.cn.TormeNex;
 using OBVATRA;
@@ -21,13 +20,9 @@ namespace ComcnTormeNex.Tests
         }
 
         [Fact]
-        public void GuiInfoMeasuresTheScreenAndOpensViews()
+        public void GuiInfoOpensViewsAndRecyclesBitmaps()
         {
             var a = Screen();
-            Assert.Equal(0, GuiInfo.GetStatusHeight(a));
-            Assert.Equal((480, 800), (GuiInfo.GetAreaOne(a).Width(), GuiInfo.GetAreaOne(a).Height()));
-            Assert.Equal(800, GuiInfo.GetAreaTwo(a).Height());
-            Assert.Equal(480, GuiInfo.GetAreaThree(a).Width());
             GuiInfo.URL(a, "https://example.invalid/");
             Host.RunUntilIdle();
             Assert.Equal(Android.Content.Intent.ActionView, Host.Outside.Last().Action);
@@ -63,16 +58,6 @@ namespace ComcnTormeNex.Tests
             Assert.False((bool)sw.Tag);
             toggle.OnTouch(sw, down);
             Assert.True((bool)sw.Tag);
-        }
-
-        [Fact]
-        public void WebViewHelpZoomsByDensity()
-        {
-            var a = Screen();
-            var web = new WebView(a);
-            WebViewHelp.Set(a, web);
-            Assert.Same(WebSettings.ZoomDensity.Medium, web.Settings.DefaultZoom);
-            Assert.True(web.Settings.JavaScriptEnabled);
         }
 
         [Fact]

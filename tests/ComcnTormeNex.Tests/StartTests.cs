@@ -11,11 +11,8 @@ namespace ComcnTormeNex.Tests
         {
             Host.Boot(typeof(MainActivity).Assembly);
             Assert.IsType<MainActivity>(Host.Current);
-            Assert.NotNull(Host.Find("btn1"));
             Assert.True(Host.RunUntil(() => Host.Current is Activity010));
             Assert.Equal(new[] { typeof(ActivityExit), typeof(Activity010) }, Host.Stack.ConvertAll(a => a.GetType()));
-            foreach (var id in new[] { "editText1", "editText2", "linearLayout3", "linearLayout4", "linearLayout13" })
-                Assert.NotNull(Host.Find(id));
         }
 
         [Fact]

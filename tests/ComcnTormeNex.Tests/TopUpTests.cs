@@ -10,14 +10,14 @@ namespace ComcnTormeNex.Tests
 {
     public class TopUpTests : IDisposable
     {
-        /// <summary>Test code alone sets what the Alipay stand-in answers; it is put back to unpaid after each test.</summary>
+        /// <summary>Test code alone sets what the Alipay stand-in answers; it is put back to its own answers after each test.</summary>
         static void AlipayAnswers(bool accountExists, string status)
         {
             typeof(PayTask).GetField("accountExists", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, accountExists);
             typeof(PayTask).GetField("answer", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "resultStatus={" + status + "};memo={};result={}");
         }
 
-        public void Dispose() { AlipayAnswers(false, "6001"); }
+        public void Dispose() { AlipayAnswers(true, "6001"); }
 
         static void TopUp(string amount)
         {
@@ -74,14 +74,14 @@ namespace ComcnTormeNex.Tests
             Assert.Equal("对不起，您不是标签用户！", App.Dialog.Message);
             Host.Press("确定");
             TopUp("20");
-            Assert.True(Host.RunUntil(() => App.Dialog?.Message == "请先安装支付宝APP！"));
-            Assert.Equal("https://www.alipay.com/", Assert.Single(Host.Outside).Data.ToString());
-            Host.Press("确定");
-            AlipayAnswers(true, "6001");
-            TopUp("20");
             Assert.True(Host.RunUntil(() => App.Dialog?.Message == "充值失败！"));
             Assert.Equal(0m, server.Users[0].Balance);
             Assert.Empty(server.Pays);
+            Host.Press("确定");
+            AlipayAnswers(false, "6001");
+            TopUp("20");
+            Assert.True(Host.RunUntil(() => App.Dialog?.Message == "请先安装支付宝APP！"));
+            Assert.Equal("https://www.alipay.com/", Assert.Single(Host.Outside).Data.ToString());
         }
 
         class Handler : alipay.AliPayHandler

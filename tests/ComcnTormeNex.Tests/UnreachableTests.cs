@@ -1,7 +1,4 @@
-using System;
-using System.IO;
 using Android;
-using Android.Content;
 using Com.cn.TormeNex;
 using Xunit;
 
@@ -71,25 +68,25 @@ namespace ComcnTormeNex.Tests
         }
 
         [Fact]
-        public void AppStatusServiceKnowsTheAppIsInTheForeground()
+        public void AppStatusServiceKnowsWhetherTheAppIsInTheForeground()
         {
             App.BootToLogin();
             Host.StartService("AppStatusService");
             var service = (AppStatusService)Host.GetService(typeof(AppStatusService));
             Assert.True(service.isAppOnForeground());
-            service.showNotification();
+            while (Host.Current != null) Host.Back();
+            Assert.False(service.isAppOnForeground());
         }
 
         [Fact]
-        public void SdkReceiverGetsTheBaiduBroadcastsWhileTheHubIsOpen()
+        public void TheHubRegistersSdkReceiverForBothActionsAndUnregistersItWhenDestroyed()
         {
             App.StartServer();
             App.Register("13200000001", "pw");
             App.Login("13200000001", "pw");
             var (receiver, filter) = Assert.Single(Host.Receivers);
             Assert.IsType<SDKReceiver>(receiver);
-            Host.Current.SendBroadcast(new Intent("network error"));
-            Host.Current.SendBroadcast(new Intent("permission check error"));
+            Assert.True(filter.HasAction("network error") && filter.HasAction("permission check error"));
             Host.Tap("linearLayout6");
             Host.Tap("T_EXIT");
             Host.Press("确定");

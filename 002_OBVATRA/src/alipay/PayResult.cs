@@ -9,7 +9,6 @@ namespace alipay
     {
         private String resultStatus;
         private String result;
-        private String memo;
 
         public PayResult(String rawResult)
         {
@@ -18,15 +17,13 @@ namespace alipay
             foreach (String resultParam in rawResult.Split(';'))
             {
                 if (resultParam.StartsWith("resultStatus"))
-                    resultStatus = gatValue(resultParam, "resultStatus");
+                    resultStatus = getValue(resultParam, "resultStatus");
                 if (resultParam.StartsWith("result="))
-                    result = gatValue(resultParam, "result");
-                if (resultParam.StartsWith("memo"))
-                    memo = gatValue(resultParam, "memo");
+                    result = getValue(resultParam, "result");
             }
         }
 
-        private String gatValue(String content, String key)
+        private String getValue(String content, String key)
         {
             String prefix = key + "={";
             int start = content.IndexOf(prefix) + prefix.Length;
@@ -35,7 +32,6 @@ namespace alipay
         }
 
         public String getResultStatus() { return resultStatus; }
-        public String getMemo() { return memo; }
         public String getResult() { return result; }
     }
 }
