@@ -17,7 +17,6 @@ namespace Com.cn.TormeNex
 		private EditText lab3 = null;
 		private EditText lab4 = null;
 		private TextView lab9 = null;
-		private string pwd = "";
 
 		private UserWeb web = new UserWeb();
 		private Timer tm=new Timer();
@@ -39,7 +38,6 @@ namespace Com.cn.TormeNex
 				InfoBase< Com.cn.TormeNex.WEB.UserInfo > cpp=Activity010.ToUserInfoObject(v);
 				if(cpp.code=="ok"){
 					if(!type){
-						this.pwd=cpp.msg;
 						return;
 					}else{
 						if("找回密码成功！"==cpp.msg){
@@ -131,10 +129,6 @@ namespace Com.cn.TormeNex
 						return;
 					}
 					if(lab1.Text!=""&&lab2.Text!=""&&lab3.Text!=""){
-						if(lab3.Text!=pwd){
-							Toast.MakeText(this, "验证码不正确！", ToastLength.Short).Show();
-							return;
-						}
 						type=true;
 						web.gWEB_用户管理.G忘记密码(lab1.Text,lab2.Text,lab3.Text, cbEvent);
 					}else{

@@ -24,6 +24,7 @@ namespace Com.cn.TormeNex
         TextView lab9;
         protected override void OnDestroy()
         {
+            tm.Stop();
             GuiInfo.DisposeView(this);
             base.OnDestroy();
         }
@@ -50,7 +51,7 @@ namespace Com.cn.TormeNex
                 {
                     if (!type)
                     {
-                        pwd = cpp.msg;
+                        return;
                     }
                     else
                     {
@@ -151,13 +152,8 @@ namespace Com.cn.TormeNex
                     }
                     if (lab1.Text != "" && lab2.Text != "" && lab3.Text != "")
                     {
-                        if (lab3.Text == pwd)
-                        {
-                            type = true;
-                            web.gWEB_用户管理.G注册(lab1.Text, lab2.Text, lab3.Text, "1", "用户", cbEvent);
-                        }
-                        else
-                            Toast.MakeText(this, "验证码不正确！", ToastLength.Short).Show();
+                        type = true;
+                        web.gWEB_用户管理.G注册(lab1.Text, lab2.Text, lab3.Text, "1", "用户", cbEvent);
                     }
                     else
                         DialogE.ShowInfo(this, "", "请检查输入信息！");
@@ -167,7 +163,6 @@ namespace Com.cn.TormeNex
             tm.Interval = 1000;
             tm.Elapsed += new System.Timers.ElapsedEventHandler(tm_Elapsed);
         }
-        string pwd = "";
         System.Timers.Timer tm = new System.Timers.Timer();
         int gvalue = 20;
         void tm_Elapsed(object sender, System.Timers.ElapsedEventArgs e)

@@ -163,6 +163,7 @@ namespace Com.cn.TormeNex
 
         protected override void OnDestroy()
         {
+            tm.Stop();
             GuiInfo.DisposeView(this);
 
 

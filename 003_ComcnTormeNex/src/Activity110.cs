@@ -26,6 +26,7 @@ namespace Com.cn.TormeNex
 
         protected override void OnDestroy()
         {
+            tm.Stop();
             GuiInfo.DisposeView(this);
             base.OnDestroy();
             
@@ -322,7 +323,7 @@ namespace Com.cn.TormeNex
             {
 
                 labe3.Text = "";
-                
+                kmp = 0;
             });
             
         }

@@ -169,6 +169,7 @@ namespace Com.cn.TormeNex {
         }
 
         protected override void OnDestroy() {
+            tm.Stop();
             // 退出时销毁定位
             mLocClient.Stop();
             // 关闭定位图层

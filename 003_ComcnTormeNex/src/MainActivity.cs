@@ -53,6 +53,7 @@ namespace Com.cn.TormeNex
 
         protected override void OnDestroy()
         {
+            tm.Stop();
             GuiInfo.DisposeView(this);
             base.OnDestroy();
         }

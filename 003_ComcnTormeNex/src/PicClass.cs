@@ -27,8 +27,8 @@ namespace Com.cn.TormeNex
             opt.InPurgeable = true;
             opt.InInputShareable = true;
             //获取资源图片
-            Stream picture = context.Resources.OpenRawResource(resId);
-            return BitmapFactory.DecodeStream(picture, null, opt);
+            using (Stream picture = context.Resources.OpenRawResource(resId))
+                return BitmapFactory.DecodeStream(picture, null, opt);
         }
     }
 }

@@ -66,7 +66,7 @@ namespace Com.cn.TormeNex
            gWEB_用户管理=new WEB_用户管理(this);
               
         }
-        public UserWeb(string url)
+        public UserWeb(string url) : this()
         {
             URL = url;
         }

@@ -208,7 +208,7 @@ namespace Mserver
             var code = random.Next(100000, 1000000).ToString();
             AuthCodes[phone] = code;
             Log.WriteLine("[sms] " + phone + " 验证码 " + code);
-            return Ok(code);
+            return Ok("验证码已发送！");
         }
 
         bool TakeCode(string phone, string code)

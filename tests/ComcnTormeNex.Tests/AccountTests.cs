@@ -49,8 +49,8 @@ namespace ComcnTormeNex.Tests
         public void LoginOpensTheHomeHub()
         {
             App.StartServer();
-            App.Register("13800000003", "secret");
-            App.Login("13800000003", "secret");
+            App.Register("13800000003", "se&cret#1");
+            App.Login("13800000003", "se&cret#1");
             Assert.Equal("13800000003", UserWeb.g用户信息.phone);
             Assert.Equal("0", UserWeb.g用户信息.balance);
         }

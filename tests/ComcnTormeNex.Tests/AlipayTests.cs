@@ -18,6 +18,14 @@ namespace ComcnTormeNex.Tests
         }
 
         [Fact]
+        public void OrderInfoNotifiesTheConfiguredAddress()
+        {
+            AliPayUtils.Init("2088", "seller", "", "", "http://127.0.0.1/notify");
+            var pay = new AliPayUtils(null, null);
+            Assert.Contains("&notify_url=\"http://127.0.0.1/notify\"", pay.getOrderInfo("top-up", "top-up", "50"));
+        }
+
+        [Fact]
         public void SignUtilsSignsWithRsaSha1()
         {
             using var rsa = RSA.Create(1024);

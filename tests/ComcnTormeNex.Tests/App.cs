@@ -37,7 +37,7 @@ namespace ComcnTormeNex.Tests
         public static void Register(string phone, string password)
         {
             Call("getAuthCode.do?phone=" + phone);
-            Call("register.do?phone=" + phone + "&password=" + password + "&authcode=" + Server.AuthCodes[phone] + "&sex=1&nickname=u");
+            Call("register.do?phone=" + phone + "&password=" + Uri.EscapeDataString(password) + "&authcode=" + Server.AuthCodes[phone] + "&sex=1&nickname=u");
         }
 
         /// <summary>A data file: the shipped data.json with opening values for one phone.</summary>

@@ -34,6 +34,11 @@ namespace ComcnTormeNex.Tests
             Assert.IsType<Activity141B>(Host.Current);
             Assert.Equal("夜间停车收费标准调整", App.Text("textView_tile"));
             Assert.Equal("<p>21:00至次日07:00按夜间标准计费。</p>", ((WebView)Host.Find("webview1")).Data);
+
+            // a new process: the detail opens with no news handed to it
+            ((System.Collections.IList)typeof(Activity141B).GetField("glist", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            Host.Start("Activity141B");
+            Assert.Equal("", App.Text("textView_tile"));
         }
 
         [Fact]

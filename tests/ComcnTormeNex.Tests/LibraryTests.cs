@@ -78,6 +78,9 @@ namespace ComcnTormeNex.Tests
             FileShow.OpenFilesEx(a, "/sdcard/a.pdf");
             Host.RunUntilIdle();
             Assert.Equal("application/pdf", Host.Outside.Last().Type);
+            FileShow.OpenFile(a, 7, ".pdf", "a.pdf");
+            Host.RunUntilIdle();
+            Assert.Equal("android.resource://" + a.PackageName + "/7", Host.Outside.Last().Data.ToString());
         }
 
         [Fact]
@@ -95,6 +98,9 @@ namespace ComcnTormeNex.Tests
             Assert.Equal("/docs", fm.GetFullName(true));
             fm.UP();
             Assert.Equal(root + "/docs", fm.GetFullName(false));
+            var list2 = new ListView(a);
+            new FileManager(list2, root, "/docs", "");
+            Assert.Equal(new[] { "a", "b", "m.txt", "z.txt" }, list2.Children.Select(r => ((TextView)r).Text));
         }
     }
 }

@@ -51,10 +51,13 @@ namespace ComcnTormeNex.Tests
             Assert.Equal(2, server.Pays.Single().payType);
 
             Host.Back(); Host.Back();
+            var shownFee = (Android.Widget.TextView)Host.Find("yongche");
             Host.Tap("linearLayout10");
             Assert.IsType<Activity100>(Host.Current);
+            shownFee.Text = "";
             UserWeb.g停车记录_info = null;
             Assert.True(Host.RunUntil(() => UserWeb.g停车记录_info != null, 6000), "the hub did not poll the parking state");
+            Assert.Equal("", shownFee.Text);
             Assert.Equal(0, UserWeb.g停车记录_info.tingcheStatus);
             Host.Tap("linearLayout1");
             Assert.True(Host.RunUntil(() => App.Text("button1") == "停车中"));
@@ -74,7 +77,7 @@ namespace ComcnTormeNex.Tests
         [Fact]
         public void ParkWithoutPayPasswordOpensThePasswordScreen()
         {
-            LoggedIn("13900000003", "100", null);
+            var server = LoggedIn("13900000003", "100", null);
             ChooseBerthAndOneHour("203");
             Assert.True(Host.RunUntil(() => App.Text("yongche") != "0.00元"));
             Host.Tap("button1");
@@ -82,11 +85,12 @@ namespace ComcnTormeNex.Tests
             Assert.IsType<Activity421>(Host.Current);
             Assert.Equal(2, Activity421.gIndex);
             Host.Press("确定");
-            Host.Type("editText2", "654321");
-            Host.Type("editText3", "654321");
+            Host.Type("editText2", "65&321");
+            Host.Type("editText3", "65&321");
             Host.Tap("linearLayout2");
             Assert.True(App.Toasted("支付密码设置成功！"));
-            Assert.Equal("654321", UserWeb.g用户信息.payPassword);
+            Assert.Equal("65&321", UserWeb.g用户信息.payPassword);
+            Assert.Equal("65&321", server.Users[0].payPassword);
             Assert.IsType<Activity110>(Host.Current);
         }
 
@@ -97,6 +101,14 @@ namespace ComcnTormeNex.Tests
             Host.Tap("linearLayout1");
             Host.Tap("button1");
             Assert.Equal("泊位编号不能为空！", App.Dialog.Message);
+            Host.Press("确定");
+            Host.Back();
+            ChooseBerthAndOneHour("203");
+            Assert.True(Host.RunUntil(() => App.Text("yongche") != "0.00元"));
+            Host.Type("editText1", "999");
+            Assert.True(Host.RunUntil(() => App.Text("yongche") == "0.00元"), "the fee of the last berth stayed");
+            Host.Tap("button1");
+            Assert.Equal("消费为零！", App.Dialog.Message);
         }
 
         [Fact]
@@ -122,14 +134,14 @@ namespace ComcnTormeNex.Tests
             Host.Start("Activity420");
             Host.Tap("T_Recharge");
             Host.Type("editText1", "wrong");
-            Host.Type("editText2", "pw2");
-            Host.Type("editText3", "pw2");
+            Host.Type("editText2", "pw&2");
+            Host.Type("editText3", "pw&2");
             Host.Tap("linearLayout2");
             Assert.True(App.Toasted("原密码不正确！"));
             Host.Type("editText1", "pw");
             Host.Tap("linearLayout2");
             Assert.True(App.Toasted("修改密码成功！"));
-            Assert.Equal("pw2", server.Users[0].Password);
+            Assert.Equal("pw&2", server.Users[0].Password);
             Assert.IsType<Activity420>(Host.Current);
 
             Host.Tap("T_Recharge2");

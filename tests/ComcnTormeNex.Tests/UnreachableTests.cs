@@ -58,8 +58,8 @@ namespace ComcnTormeNex.Tests
             Assert.Equal("/sdcard/a.jpg", picked);
             Assert.IsType<Activity010>(Host.Current);
 
+            OBVATRA.头像选取.EndSelect += (s, e) => picked = (string)s;
             Host.Start("OBVATRA.头像选取");
-            ((OBVATRA.头像选取)Host.Current).EndSelect += (s, e) => picked = (string)s;
             Host.Tap("Button1");
             Assert.Equal("android.media.action.IMAGE_CAPTURE", Host.Outside[^1].Action);
             Host.Pick("/sdcard/b.jpg");

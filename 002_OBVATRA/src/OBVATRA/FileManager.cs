@@ -32,7 +32,7 @@ namespace  OBVATRA
                     return 3;
                 case ".JPG":
                 case ".JPEG":
-                case ".BNG":
+                case ".PNG":
                 case ".GIF":
                 case ".BMP":
                     return 4;
@@ -41,7 +41,7 @@ namespace  OBVATRA
                 case ".MP3":
                     return 5;
                 case ".AVI":
-                case ".MEGE":
+                case ".MPEG":
                 case ".MP4":
                 case ".MOV":
                 case ".3GP":
@@ -196,7 +196,7 @@ namespace  OBVATRA
                 {
                     DirectPath = 获取当前程序路径();
                 }
-                DirectPath = DirectPath + 中间路径 + "\\";
+                DirectPath = DirectPath + 中间路径 + "/";
                 string path = DirectPath + 文件路径;
                 var dir = new DirectoryInfo(path);
                 if (dir.Exists)

@@ -90,7 +90,7 @@ namespace OBVATRA
 			file.CreateNewFile();
 			// Opening a StreamWriter on a path creates the file or truncates an existing one, so
 			// any earlier contents are replaced rather than appended to.
-			System.IO.StreamWriter sw = new System.IO.StreamWriter(file.Path);
+			using System.IO.StreamWriter sw = new System.IO.StreamWriter(file.Path);
 			// Copying into BaseStream writes the raw bytes and bypasses the writer's text
 			// encoding, so binary data arrives unchanged. Copying starts at the input stream's
 			// current position, and the input stream is left open for its owner.
@@ -129,12 +129,13 @@ namespace OBVATRA
 			string uriStr = "android.resource://" + packageContext.PackageName + "/" + fileid;
 			
 			//将uriStr转成Uri对象
-			global::Android.Net.Uri.Parse( uriStr );
+			global::Android.Net.Uri uri = global::Android.Net.Uri.Parse( uriStr );
 			
-			//创建File对象
-			Java.IO.File file = new Java.IO.File(  uriStr );
-
-			OpenFile( packageContext, file );
+			Intent it = new Intent();
+			it.AddFlags( ActivityFlags.NewTask );
+			it.SetAction( Intent.ActionView );
+			it.SetDataAndType( uri, getMIMEType( end ) );
+			packageContext.StartActivity( it );
 			return uriStr;
 		
 		}
@@ -229,7 +230,7 @@ namespace OBVATRA
 			new string[]{ ".asf",    "video/x-ms-asf"},
 			new string[]{ ".asn",    "application/astound"},
 			new string[]{ ".asp",    "application/x-asap"},
-			new string[]{ ".asx",    " video/x-ms-asf"},
+			new string[]{ ".asx",    "video/x-ms-asf"},
 			new string[]{ ".au",    "audio/basic"},
 			new string[]{ ".avb",    "application/octet-stream"},
 			new string[]{ ".awb",    "audio/amr-wb"},
@@ -367,7 +368,7 @@ namespace OBVATRA
 			new string[]{ ".log",    "text/plain"},
 			new string[]{ ".lsf",    "video/x-ms-asf"},
 			new string[]{ ".lsx",    "video/x-ms-asf"},
-			new string[]{ ".lzh",    "application/x-lzh " },
+			new string[]{ ".lzh",    "application/x-lzh" },
 
 			new string[]{ ".m13",    "application/x-msmediaview"},
 			new string[]{ ".m14",    "application/x-msmediaview"},
@@ -546,7 +547,7 @@ namespace OBVATRA
 			new string[]{ ".sv4cpio",    "application/x-sv4cpio"},
 			new string[]{ ".sv4crc",    "application/x-sv4crc"},
 			new string[]{ ".svf",    "image/vnd"},
-			new string[]{ ".svg",    "image/svg-xml"},
+			new string[]{ ".svg",    "image/svg+xml"},
 			new string[]{ ".svh",    "image/svh"},
 			new string[]{ ".svr",    "x-world/x-svr"},
 			new string[]{ ".swf",    "application/x-shockwave-flash"},
@@ -716,7 +717,7 @@ namespace OBVATRA
 		/// </summary>
 		public static void OpenFilesEx( Context packageContext, string filesPath )
 		{
-			Android.Net.Uri data = Android.Net.Uri.Parse( "file://" + filesPath );
+			Android.Net.Uri data = Android.Net.Uri.FromFile( new Java.IO.File( filesPath ) );
 
 			Intent it = new Intent();
 			it.AddFlags( ActivityFlags.NewTask );

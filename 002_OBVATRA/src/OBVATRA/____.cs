@@ -15,7 +15,7 @@ namespace OBVATRA
     [Activity(Label = "头像选取", WindowSoftInputMode = SoftInput.AdjustPan, ScreenOrientation = ScreenOrientation.Portrait)]
     public class 头像选取 : Activity
     {
-        public event EventHandler EndSelect = null;
+        public static event EventHandler EndSelect = null;
        
         protected override void OnCreate(Bundle bundle)
         {

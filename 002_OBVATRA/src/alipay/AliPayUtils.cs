@@ -206,7 +206,7 @@ namespace alipay
 			orderInfo += "&total_fee=" + "\"" + price + "\"";
 
 			// 服务器异步通知页面路径
-			orderInfo += "&notify_url=\"http://notify.msp.hk/notify.htm\"";
+			orderInfo += "&notify_url=" + "\"" + NOTIFY_URL + "\"";
 
 			// 服务接口名称， 固定值
 			orderInfo += "&service=\"mobile.securitypay.pay\"";

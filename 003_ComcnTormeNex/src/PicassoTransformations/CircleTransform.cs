@@ -20,7 +20,7 @@ namespace PicassoTransformations
                 source.Recycle();
             }
 
-            var bitmap = Bitmap.CreateBitmap(size, size, source.GetConfig());
+            var bitmap = Bitmap.CreateBitmap(size, size, squaredBitmap.GetConfig());
 
             var canvas = new Canvas(bitmap);
             var paint = new Paint();

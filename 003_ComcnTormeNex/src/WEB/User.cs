@@ -107,7 +107,7 @@ namespace Com.cn.TormeNex.WEB
             {
                 InfoBase<停车记录_info> r = JsonMapper.ToObject<InfoBase<停车记录_info>>(v);
 
-                if (r.items != null)
+                if (r.items != null && r.items.Count > 0)
                 {
                     UserWeb.g停车记录_info = r.items[0];
                 }

@@ -95,7 +95,7 @@ namespace Com.cn.TormeNex.WEB
        /// <param name="password">密码</param>
        public void G用户登录(string phone, string password,UserWeb.cbEvent ev)
        {
-           string url = Gweb.URL + string.Format("userlogin.do?phone={0}&password={1}", phone, password);
+           string url = Gweb.URL + string.Format("userlogin.do?phone={0}&password={1}", phone, Uri.EscapeDataString(password));
            Uri u = new Uri(url);
            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
            req.ReadWriteTimeout = 5000;
@@ -137,7 +137,7 @@ namespace Com.cn.TormeNex.WEB
        /// <param name="nickname">昵称</param>
        public void G注册(string phone, string password, string authcode, string sex, string nickname, UserWeb.cbEvent ev)
        {
-           string url = Gweb.URL + string.Format("register.do?phone={0}&password={1}&authcode={2}&sex={3}&nickname={4}", phone, password, authcode, sex, nickname);
+           string url = Gweb.URL + string.Format("register.do?phone={0}&password={1}&authcode={2}&sex={3}&nickname={4}", phone, Uri.EscapeDataString(password), authcode, sex, nickname);
            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
            //// 开始异步请求
            req.BeginGetResponse(new AsyncCallback(new WebHttpCb(ev).ReadXamarin), req);
@@ -151,7 +151,7 @@ namespace Com.cn.TormeNex.WEB
        /// <param name="authcode">验证码</param>
        public void G忘记密码(string phone, string password, string authcode, UserWeb.cbEvent ev)
        {
-           string url = Gweb.URL + string.Format("forgotpass.do?phone={0}&password={1}&authcode={2}", phone, password, authcode);
+           string url = Gweb.URL + string.Format("forgotpass.do?phone={0}&password={1}&authcode={2}", phone, Uri.EscapeDataString(password), authcode);
            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
            //// 开始异步请求
            req.BeginGetResponse(new AsyncCallback(new WebHttpCb(ev).ReadXamarin), req);
@@ -201,6 +201,10 @@ namespace Com.cn.TormeNex.WEB
                //// 开始异步请求
                req.BeginGetResponse(new AsyncCallback(new WebHttpCb(ev).ReadXamarin), req);
                Gweb.callbacke = ev;
+           }
+           else
+           {
+               RestSharpWebClient.头像(url, head, ev);
            }
        }
        public void G修改用户资料(string id, string head, string carNum, string carColor,string carModel, Stream img, UserWeb.cbEvent ev)
@@ -276,6 +280,7 @@ namespace Com.cn.TormeNex.WEB
            }
            finally
            {
+               if (response != null) response.Close();
                request = null;
            }
            return responseContent;
@@ -288,7 +293,7 @@ namespace Com.cn.TormeNex.WEB
        /// <param name="newpassword">新密码</param>
        public void G用户管理_重置登录密码(string id,string oldpassword,string newpassword ,UserWeb.cbEvent ev)
        {
-           string url = Gweb.URL + string.Format("alterpassword.do?id={0}&oldpassword={1}&newpassword={2}", id, oldpassword, newpassword);
+           string url = Gweb.URL + string.Format("alterpassword.do?id={0}&oldpassword={1}&newpassword={2}", id, Uri.EscapeDataString(oldpassword), Uri.EscapeDataString(newpassword));
            //// 声明一个HttpWebRequest请求
            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
            //// 开始异步请求
@@ -303,7 +308,7 @@ namespace Com.cn.TormeNex.WEB
        /// <param name="newpassword">新密码</param>
        public void G用户管理_重置支付密码(string id,string oldpassword,string newpassword, UserWeb.cbEvent ev)
        {
-           string url = Gweb.URL + string.Format("alterPayPassword.do?id={0}&oldpassword={1}&newpassword={2}", id,oldpassword,newpassword);
+           string url = Gweb.URL + string.Format("alterPayPassword.do?id={0}&oldpassword={1}&newpassword={2}", id,Uri.EscapeDataString(oldpassword),Uri.EscapeDataString(newpassword));
            //// 声明一个HttpWebRequest请求
            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
            //// 开始异步请求
@@ -331,7 +336,7 @@ namespace Com.cn.TormeNex.WEB
        /// <param name="Password">修改的支付密码</param>
        public void G用户管理_支付密码设置(string id,string Password,UserWeb.cbEvent ev)
        {
-           string url = Gweb.URL + string.Format("setUpPayPassword.do?id={0}&payPassword={1}", id, Password);
+           string url = Gweb.URL + string.Format("setUpPayPassword.do?id={0}&payPassword={1}", id, Uri.EscapeDataString(Password));
            //// 声明一个HttpWebRequest请求
            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
            //// 开始异步请求
