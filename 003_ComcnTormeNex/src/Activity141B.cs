@@ -110,7 +110,7 @@ namespace Com.cn.TormeNex
 
         private void 刷新(List<info> db)
         {
-            if (db.Count == 0) return;
+            if (glist.Count == 0) return;
             var gl = glist[0];
             var iv1 = FindViewById<ImageView>(Resource.Id.img_small);
 
