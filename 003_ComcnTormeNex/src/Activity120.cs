@@ -197,7 +197,7 @@ namespace Com.cn.TormeNex
                 action.Clickable=true;
                 action.Click+=delegate {this.Finish();};
             }
-            action=FindViewById<LinearLayout>(2131034135);
+            action=FindViewById<LinearLayout>(Resource.Id.linearLayout5);
             if(action!=null)
             {
                 action.Clickable=true;
@@ -240,7 +240,7 @@ namespace Com.cn.TormeNex
             GuiInfo.Fullscreen(this);
             GuiInfo.ContentView(this,Resource.Layout.Layout126,Resource.Drawable.card_icon);
             LinearLayout action;
-            action=FindViewById<LinearLayout>(2131034122);
+            action=FindViewById<LinearLayout>(Resource.Id.linearLayout2);
             if(action!=null)
             {              
                 action.Clickable=true;
@@ -282,15 +282,15 @@ namespace Com.cn.TormeNex
             GuiInfo.DisposeView(this);
             base.OnDestroy();
         }
-        public int Draw1 { get { return 2130837504; } }
-        public int Draw2 { get { return 2130837504; } }
+        public int Draw1 { get { return Resource.Drawable.A000; } }
+        public int Draw2 { get { return Resource.Drawable.A000; } }
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
             GuiInfo.Fullscreen(this);
             GuiInfo.ContentView(this,Resource.Layout.Layout127,Resource.Drawable.history_icon);
             LinearLayout action;
-            action=FindViewById<LinearLayout>(2131034122);
+            action=FindViewById<LinearLayout>(Resource.Id.linearLayout2);
             if(action!=null)
             {              
                 action.Clickable=true;
@@ -337,13 +337,13 @@ namespace Com.cn.TormeNex
             GuiInfo.DisposeView(this);
             base.OnDestroy();
         }
-        public int Draw1 { get { return 2130837504; } }
-        public int Draw2 { get { return 2130837504; } }
+        public int Draw1 { get { return Resource.Drawable.A000; } }
+        public int Draw2 { get { return Resource.Drawable.A000; } }
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
             GuiInfo.Fullscreen(this);
-            GuiInfo.ContentView(this,Resource.Layout.Layout130,2130837523);
+            GuiInfo.ContentView(this,Resource.Layout.Layout130,Resource.Drawable.A130);
             this.lab1=FindViewById<EditText>(Resource.Id.lab1);
            
             LinearLayout action;
@@ -479,7 +479,7 @@ namespace Com.cn.TormeNex
         }
         private void vv_ItemClick(object sender,Android.Widget.AdapterView.ItemClickEventArgs e)
         {
-            var aa=e.View.FindViewById<TextView>(2131034156).Text;
+            var aa=e.View.FindViewById<TextView>(Resource.Id.textView1).Text;
             Activity133.目标=new LatLng(double.Parse(glist[e.Position].dimension), double.Parse(glist[e.Position].longitude));
             Activity133.目标地址=aa;
             g停车信息.道路信息=glist[e.Position];
@@ -506,8 +506,8 @@ namespace Com.cn.TormeNex
         {
             info v = (info)value;
 
-            view.FindViewById<TextView>(2131034156).Text=v.tile;
-            view.FindViewById<TextView>(2131034151).Text=v.value;
+            view.FindViewById<TextView>(Resource.Id.textView1).Text=v.tile;
+            view.FindViewById<TextView>(Resource.Id.textView2).Text=v.value;
             当前信息=v;
         }
         private info 当前信息;
@@ -522,13 +522,13 @@ namespace Com.cn.TormeNex
             GuiInfo.DisposeView(this);
             base.OnDestroy();
         }
-        public int Draw1 { get { return 2130837504; } }
-        public int Draw2 { get { return 2130837504; } }
+        public int Draw1 { get { return Resource.Drawable.A000; } }
+        public int Draw2 { get { return Resource.Drawable.A000; } }
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
             GuiInfo.Fullscreen(this);
-            GuiInfo.ContentView(this,Resource.Layout.Layout131,2130837524);
+            GuiInfo.ContentView(this,Resource.Layout.Layout131,Resource.Drawable.A131);
             LinearLayout action;
             action=FindViewById<LinearLayout>(Resource.Id.title_return);
             if(action!=null)

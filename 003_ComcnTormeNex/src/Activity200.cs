@@ -33,7 +33,7 @@ namespace Com.cn.TormeNex
 			base.OnCreate(bundle);
 
             GuiInfo.Fullscreen(this);
-            GuiInfo.ContentView(this, Resource.Layout.A200, 2130837531);
+            GuiInfo.ContentView(this, Resource.Layout.A200, Resource.Drawable.A200);
 
             Button btnHello = FindViewById<Button>(Resource.Id.my_id);
             if (btnHello != null)

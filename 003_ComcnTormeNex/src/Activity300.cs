@@ -29,7 +29,7 @@ namespace Com.cn.TormeNex
             base.OnCreate(bundle);
             GuiInfo.Fullscreen(this);
 
-            GuiInfo.ContentView(this, Resource.Layout.A300, 2130837532);
+            GuiInfo.ContentView(this, Resource.Layout.A300, Resource.Drawable.A300);
 
             LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.title_right_container1);
             if (xxx != null)

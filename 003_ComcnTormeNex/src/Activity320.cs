@@ -31,7 +31,7 @@ namespace Com.cn.TormeNex
             base.OnCreate(bundle);
             GuiInfo.Fullscreen(this);
 
-            GuiInfo.ContentView(this, Resource.Layout.A320, 2130837534);
+            GuiInfo.ContentView(this, Resource.Layout.A320, Resource.Drawable.A320);
 
             LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
             if (xxx != null)
@@ -42,7 +42,7 @@ namespace Com.cn.TormeNex
                     Finish();
                 };
             }
-            xxx = FindViewById<LinearLayout>(2131034122);
+            xxx = FindViewById<LinearLayout>(Resource.Id.linearLayout2);
             if (xxx != null)
             {
                 xxx.Clickable = true;

@@ -65,12 +65,12 @@ namespace Com.cn.TormeNex
 
             //返回按钮
             LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_按钮);
-            if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { this.Finish(); }; }
+            if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { this.Finish(); }; }
 
             //底部按钮
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
         }
 
         private void Swtichlist_ItemClicked(object send, int index)

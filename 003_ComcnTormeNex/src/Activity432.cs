@@ -44,10 +44,10 @@ namespace Com.cn.TormeNex
             OBVATRA.GuiInfo.ContentView(this, Resource.Layout.Layout429号_基础管理申请_申请设备_异常修改类型, Resource.Drawable.列表背景);//设置窗体内容
 
             //底部按钮
-            LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_a); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+            LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_a); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
         }
     }
 }

@@ -41,17 +41,17 @@ namespace Com.cn.TormeNex
         {
             base.OnCreate(bundle);
             OBVATRA.GuiInfo.Fullscreen(this);//设置成全屏
-            OBVATRA.GuiInfo.ContentView(this, 2130903106, 2130837553);
+            OBVATRA.GuiInfo.ContentView(this, Resource.Layout.layout440, Resource.Drawable.A440);
             //返回按钮
             LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_按钮);
-            if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { this.Finish(); }; }
+            if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { this.Finish(); }; }
 
             //选项按钮
-            bck = FindViewById<LinearLayout>(2131034171); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { GuiInfo.ShowView(this, typeof(Activity441)); }; }
-            bck = FindViewById<LinearLayout>(2131034166); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
-            bck = FindViewById<LinearLayout>(2131034167); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
-            bck = FindViewById<LinearLayout>(2131034168); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
-            bck = FindViewById<LinearLayout>(2131034169); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.linearLayout14); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { GuiInfo.ShowView(this, typeof(Activity441)); }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.linearLayout15); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.linearLayout16); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.linearLayout17); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.linearLayout18); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { DialogE.ShowInfo(this, "", "内容搭建中...！"); }; }
         }
     }
 }

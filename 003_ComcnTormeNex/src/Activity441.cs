@@ -73,17 +73,17 @@ namespace Com.cn.TormeNex
         {
             base.OnCreate(bundle);
             OBVATRA.GuiInfo.Fullscreen(this);//设置成全屏
-            OBVATRA.GuiInfo.ContentView(this, 2130903108, 2130837553);//设置窗体内容
+            OBVATRA.GuiInfo.ContentView(this, Resource.Layout.layout441B, Resource.Drawable.A440);//设置窗体内容
             webview = FindViewById<WebView>(Resource.Id.webview1);
             web.gWEB_基础信息管理.G基础信息管理_操作指南列表(1, 20, cbEvent);
             //返回按钮
             LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_按钮);
-            if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { this.Finish(); }; }
+            if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { this.Finish(); }; }
             bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_a);
             if (bck != null) { bck.SetBackgroundResource(Resource.Drawable.弹出按钮1); }
             //底部按钮
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
         }
     }
 }

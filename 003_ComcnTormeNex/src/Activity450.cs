@@ -69,15 +69,15 @@ namespace Com.cn.TormeNex
         {
             base.OnCreate(bundle);
             OBVATRA.GuiInfo.Fullscreen(this);//设置成全屏
-            OBVATRA.GuiInfo.ContentView(this, 2130903109, 2130837556);
+            OBVATRA.GuiInfo.ContentView(this, Resource.Layout.layout450, Resource.Drawable.A450);
             web.gWEB_基础信息管理.G基础信息管理_关于我们(cbEvent);
             //返回按钮
             LinearLayout bck = FindViewById<LinearLayout>(Resource.Id.opera_按钮);
-            if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { this.Finish(); }; }
+            if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { this.Finish(); }; }
             //底部按钮
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
-            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (object param0, EventArgs param1) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_b); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_c); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
+            bck = FindViewById<LinearLayout>(Resource.Id.opera_panel_d); if (bck != null) { bck.Clickable = true; bck.Click += (s, e) => { }; }
         }
     }
 }

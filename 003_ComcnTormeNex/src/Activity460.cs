@@ -46,7 +46,7 @@ namespace Com.cn.TormeNex
             // 设为全屏显示
             GuiInfo.Fullscreen(this);
             // 创建界面
-            GuiInfo.ContentView(this, Resource.Layout.Layout460, 2130837557);
+            GuiInfo.ContentView(this, Resource.Layout.Layout460, Resource.Drawable.A460);
 
             l = FindViewById<LinearLayout>(Resource.Id.linearLayout1);
             if (l != null)
@@ -59,7 +59,7 @@ namespace Com.cn.TormeNex
             }
 
 
-            l = FindViewById<LinearLayout>(2131034142);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout95);
             if (l != null)
             {
                 l.Clickable = true;
@@ -163,7 +163,7 @@ namespace Com.cn.TormeNex
                 };
             }
 
-            l = FindViewById<LinearLayout>(2131034128);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout7);
             if (l != null)
             {
                 l.Clickable = true;
@@ -233,14 +233,14 @@ namespace Com.cn.TormeNex
             // 创建界面
             if (GdataClass.普通方式)
             {
-                GuiInfo.ContentView(this, Resource.Layout.Layout122_1, 2130837515);
+                GuiInfo.ContentView(this, Resource.Layout.Layout122_1, Resource.Drawable.A1221);
             }
             else
             {
                 GuiInfo.ContentView(this, Resource.Layout.Layout122, Resource.Drawable.m_bg);
             }
             
-            l = FindViewById<LinearLayout>(2131034157);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout22);
             if (l != null)
             {
                 l.Clickable = true;
@@ -251,7 +251,7 @@ namespace Com.cn.TormeNex
             }
 
 
-            l = FindViewById<LinearLayout>(2131034158);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout20);
             if (l != null)
             {
                 l.Clickable = true;
@@ -262,7 +262,7 @@ namespace Com.cn.TormeNex
             }
 
 
-            l = FindViewById<LinearLayout>(2131034159);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout21);
             if (l != null)
             {
                 l.Clickable = true;
@@ -366,7 +366,7 @@ namespace Com.cn.TormeNex
                 };
             }
 
-            l = FindViewById<LinearLayout>(2131034134);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout4);
             if (l != null)
             {
                 l.Clickable = true;
@@ -503,7 +503,7 @@ namespace Com.cn.TormeNex
             // 设为全屏显示
             GuiInfo.Fullscreen(this);
             // 创建界面
-            GuiInfo.ContentView(this, Resource.Layout.Layout1232, 2130837518);
+            GuiInfo.ContentView(this, Resource.Layout.Layout1232, Resource.Drawable.A1232);
 
             l = FindViewById<LinearLayout>(Resource.Id.linearLayout1);
             if (l != null)
@@ -578,9 +578,9 @@ namespace Com.cn.TormeNex
             // 设为全屏显示
             GuiInfo.Fullscreen(this);
             // 创建界面
-            GuiInfo.ContentView(this, Resource.Layout.Layout1233, 2130837519);
+            GuiInfo.ContentView(this, Resource.Layout.Layout1233, Resource.Drawable.A1233);
 
-            l = FindViewById<LinearLayout>(2131034134);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout4);
             if (l != null)
             {
                 l.Clickable = true;
@@ -697,14 +697,14 @@ namespace Com.cn.TormeNex
         {
             get
             {
-                return 2130837511;
+                return Resource.Drawable.A112;
             }
         }//界面背景图片填充
         public int Draw2
         {
             get
             {
-                return 2130837568;
+                return Resource.Drawable.D112;
             }
         }//初始界面背景图片填充
 
@@ -716,9 +716,9 @@ namespace Com.cn.TormeNex
             // 设为全屏显示
             GuiInfo.Fullscreen(this);
             // 创建界面
-            GuiInfo.ContentView(this, Resource.Layout.Layout112, 2130837511);
+            GuiInfo.ContentView(this, Resource.Layout.Layout112, Resource.Drawable.A112);
 
-            l = FindViewById<LinearLayout>(2131034157);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout22);
             if (l != null)
             {
                 l.Clickable = true;
@@ -728,7 +728,7 @@ namespace Com.cn.TormeNex
                 };
             }
 
-            l = FindViewById<LinearLayout>(2131034158);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout20);
             if (l != null)
             {
                 l.Clickable = true;
@@ -739,7 +739,7 @@ namespace Com.cn.TormeNex
                 };
             }
 
-            l = FindViewById<LinearLayout>(2131034159);
+            l = FindViewById<LinearLayout>(Resource.Id.linearLayout21);
             if (l != null)
             {
                 GuiInfo.SetViewGUI(l, this);
