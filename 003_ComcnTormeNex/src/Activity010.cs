@@ -45,16 +45,16 @@ namespace Com.cn.TormeNex
             DialogE.CloseProgress();
             if (flg)
             {
-                InfoBase<Com.cn.TormeNex.WEB.UserInfo> cpp = LitJson.JsonMapper.ToObject<InfoBase<Com.cn.TormeNex.WEB.UserInfo>>(v);
-                if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1 && cpp.items[0].phone == lab1.Text)
+                InfoBase<Com.cn.TormeNex.WEB.UserInfo> ret = LitJson.JsonMapper.ToObject<InfoBase<Com.cn.TormeNex.WEB.UserInfo>>(v);
+                if (ret.code == "ok" && ret.items != null && ret.items.Count >= 1 && ret.items[0].phone == lab1.Text)
                 {
-                    UserWeb.g用户信息 = cpp.items[0];
+                    UserWeb.g用户信息 = ret.items[0];
                     this.RunOnUiThread(() =>
                     { GuiInfo.ShowView(this, typeof(Activity100)); this.Finish(); });
                 }
                 else
                     this.RunOnUiThread(() =>
-                    {   Toast.MakeText(this, cpp.msg, ToastLength.Short).Show(); });
+                    {   Toast.MakeText(this, ret.msg, ToastLength.Short).Show(); });
             }
             else
                 this.RunOnUiThread(() =>

@@ -35,26 +35,26 @@ namespace Com.cn.TormeNex
 		/// </summary>
 		private void cbEvent(bool flg,string v){
 			if(flg){
-				InfoBase< Com.cn.TormeNex.WEB.UserInfo > cpp=Activity010.ToUserInfoObject(v);
-				if(cpp.code=="ok"){
+				InfoBase< Com.cn.TormeNex.WEB.UserInfo > ret=Activity010.ToUserInfoObject(v);
+				if(ret.code=="ok"){
 					if(!type){
 						return;
 					}else{
-						if("找回密码成功！"==cpp.msg){
+						if("找回密码成功！"==ret.msg){
 							RunOnUiThread(delegate{
-								Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+								Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
 								this.Finish();
 							});
 							return;
 						}else{
 							RunOnUiThread(delegate{
-								Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+								Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
 							});
 						}
 					}
 				}else{
 					RunOnUiThread(delegate{
-						Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+						Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
 					});
 				}
 			}else{

@@ -46,8 +46,8 @@ namespace Com.cn.TormeNex
         {
             if (flg)
             {
-                InfoBase<Com.cn.TormeNex.WEB.UserInfo> cpp = Com.cn.TormeNex.Activity010.ToUserInfoObject(v);
-                if (cpp.code == "ok")
+                InfoBase<Com.cn.TormeNex.WEB.UserInfo> ret = Com.cn.TormeNex.Activity010.ToUserInfoObject(v);
+                if (ret.code == "ok")
                 {
                     if (!type)
                     {
@@ -55,11 +55,11 @@ namespace Com.cn.TormeNex
                     }
                     else
                     {
-                        if ("注册成功！" == cpp.msg)
+                        if ("注册成功！" == ret.msg)
                         {
                             this.RunOnUiThread(() =>
                             {
-                                Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+                                Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
                                 this.Finish();
                             });
                         }
@@ -67,7 +67,7 @@ namespace Com.cn.TormeNex
                         {
                             this.RunOnUiThread(() =>
                             {
-                                Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+                                Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
                             });
                         }
                     }
@@ -75,7 +75,7 @@ namespace Com.cn.TormeNex
                 else
                     this.RunOnUiThread(() =>
                     {
-                        Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+                        Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
                     });
             }
             else

@@ -38,9 +38,9 @@ namespace Com.cn.TormeNex
         TextView label, labe3, labe4, labe5,labe10,labe11;
         EditText labe2;
         Button btn;
-        double value99;
-        bool kmp_updata;
-        double kmp;
+        double 应缴费用;
+        bool 计费标准_待更新;
+        double 计费标准;
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -80,7 +80,7 @@ namespace Com.cn.TormeNex
                     RadioButton v1 = FindViewById<RadioButton>(Resource.Id.radioButton1);
                     if (v1 != null) { v1.Checked = false; }
                     type = 1;
-                     kmp_updata =true;
+                     计费标准_待更新 =true;
 
                 };
             }
@@ -94,7 +94,7 @@ namespace Com.cn.TormeNex
                     if (v1 != null) { v1.Checked = false; }
                     
                     type = 0;
-                    kmp_updata = true;
+                    计费标准_待更新 = true;
                 };
             }
 
@@ -132,7 +132,7 @@ namespace Com.cn.TormeNex
                         return;
                     }
 
-                    if (value99 == 0)
+                    if (应缴费用 == 0)
                     {
                         DialogE.ShowInfo(this, "", "消费为零！");
                         return;
@@ -140,7 +140,7 @@ namespace Com.cn.TormeNex
 
                    if (UserWeb.g用户信息.personType == 0)
                     {
-                    if (value99 > double.Parse(UserWeb.g用户信息.balance))
+                    if (应缴费用 > double.Parse(UserWeb.g用户信息.balance))
                     {
                         DialogE.ShowInfo(this, "", "普通余额不足,请充值！");
                         GdataClass.支付方式 = false;
@@ -150,7 +150,7 @@ namespace Com.cn.TormeNex
                      }
                     else
                     {
-                        if (value99 > double.Parse(UserWeb.g用户信息.biaoqianBalance))
+                        if (应缴费用 > double.Parse(UserWeb.g用户信息.biaoqianBalance))
                         {
                             DialogE.ShowInfo(this, "", "标签余额不足,请充值！");
                             GdataClass.支付方式 = false;
@@ -176,7 +176,7 @@ namespace Com.cn.TormeNex
                     
 
                     Activity111.ResEvent = new UserWeb.cbEvent(缴费_ResEvent);
-                    Activity111.缴费((停车时间), 停车时段, labe2.Text, labe5.Text, type, value99);
+                    Activity111.缴费(停车时间, 停车时段, labe2.Text, labe5.Text, type, 应缴费用);
 
                     GuiInfo.ShowView(this, typeof(Activity111));
                     
@@ -312,7 +312,7 @@ namespace Com.cn.TormeNex
                                     tm += ret.items[0].status == 0 ? "(无车)" : "(有车)";
                                 }
                                 labe3.Text =tm;
-                                kmp_updata = true;
+                                计费标准_待更新 = true;
                             });
                             return;
                         }
@@ -323,7 +323,7 @@ namespace Com.cn.TormeNex
             {
 
                 labe3.Text = "";
-                kmp = 0;
+                计费标准 = 0;
             });
             
         }
@@ -336,7 +336,7 @@ namespace Com.cn.TormeNex
 
                 if (ret.code == "ok")
                 {
-                    double.TryParse(ret.msg,out kmp);
+                    double.TryParse(ret.msg,out 计费标准);
                  }
                     
             }
@@ -358,15 +358,15 @@ namespace Com.cn.TormeNex
             double value = g计算车费.计算费用(type, 区域, DateTime.Now, tt);
 
             
-                value = kmp;
+                value = 计费标准;
             
 
-            if (kmp_updata )
+            if (计费标准_待更新 )
             {
-                kmp_updata = false;
+                计费标准_待更新 = false;
                 if (labe3.Text != "")
                 {
-                    web.gWEB_停车管理.停车计费标准((tt), ss == 1 ? 1 :0, labe2.Text, type, cbEvent2);
+                    web.gWEB_停车管理.停车计费标准(tt, ss == 1 ? 1 :0, labe2.Text, type, cbEvent2);
                 }
             }
 
@@ -381,7 +381,7 @@ namespace Com.cn.TormeNex
             labe5.Text = value.ToString("0.00") + "元";
 
 
-            value99 = value;
+            应缴费用 = value;
 
             停车时间 = (point1 * 60 + point2 * 15);
 
@@ -415,32 +415,32 @@ namespace Com.cn.TormeNex
         }
 
         #region 停车区间选择事件
-         void ItemSelectEvent1(bool tyep, int index, string v, string kk)
+         void ItemSelectEvent1(bool selectType, int index, string name, string id)
          {
-             if (tyep == false)
+             if (selectType == false)
              {
-                 labe10.Text = v;
+                 labe10.Text = name;
                  point1 = index;
              }
              else
              {
-                 labe11.Text = v;
+                 labe11.Text = name;
                  point2 = index;
              }
-             kmp_updata = true;
+             计费标准_待更新 = true;
 
           }
         
         void spinner_ItemSelected1(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
         {
             point1 = e.Position;
-            kmp_updata = true;
+            计费标准_待更新 = true;
         }
 
         void spinner_ItemSelected2(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
         {
             point2 = e.Position;
-            kmp_updata = true;
+            计费标准_待更新 = true;
         }
 
         void spinner_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)

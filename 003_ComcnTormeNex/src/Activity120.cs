@@ -391,17 +391,17 @@ namespace Com.cn.TormeNex
             var lv = FindViewById<ListView>(Resource.Id.listView1);            
             lv.ItemClick+=vv_ItemClick; 
         }
-        private void ItemSelectEvent1(bool tyep,int index,string key,string v)
+        private void ItemSelectEvent1(bool selectType,int index,string name,string id)
         {
-            if(tyep==false)
+            if(selectType==false)
             {
-                g停车信息.停车区域=key;
-                g停车信息.停车区域id=v;
+                g停车信息.停车区域=name;
+                g停车信息.停车区域id=id;
             }
             else
             {
-                g停车信息.停车区段=key;
-                g停车信息.停车区段id=v;
+                g停车信息.停车区段=name;
+                g停车信息.停车区段id=id;
                 web.gWEB_泊位管理.道路列表(g停车信息.停车区域id,g停车信息.停车区段id, cbEvent1);
                 DialogE.ShowProgress(this,"","更新列表...");
             }
@@ -411,11 +411,11 @@ namespace Com.cn.TormeNex
         {
             if(flg)
             {
-                var cpp=LitJson.JsonMapper.ToObject<InfoBase<Com.cn.TormeNex.WEB.道路列表_info>>(v);
-                if(cpp.code=="ok"&&cpp.items!=null)
+                var ret=LitJson.JsonMapper.ToObject<InfoBase<Com.cn.TormeNex.WEB.道路列表_info>>(v);
+                if(ret.code=="ok"&&ret.items!=null)
                 {                    
                     RunOnUiThread(() => {
-                        刷新列表(cpp.items);
+                        刷新列表(ret.items);
                         DialogE.CloseProgress();
                     });
                 }

@@ -22,7 +22,7 @@ namespace Com.cn.TormeNex
     public class Activity130L : Activity, GUI
     {
         public static bool ItemSelectType = false;          //true调出地区选择，flase为城市选择
-        public delegate void ItemSelectEvent(bool tyep, int index, string key, string v);
+        public delegate void ItemSelectEvent(bool selectType, int index, string name, string id);
         public static ItemSelectEvent ItemSelect;
 
         //控件定义
@@ -61,10 +61,10 @@ namespace Com.cn.TormeNex
         {
             if (flg)
             {
-                InfoBase<城市列表_info> cpp = JsonMapper.ToObject<InfoBase<城市列表_info>>(v);
-                if (cpp.code == "ok" && cpp.items != null)
+                InfoBase<城市列表_info> ret = JsonMapper.ToObject<InfoBase<城市列表_info>>(v);
+                if (ret.code == "ok" && ret.items != null)
                 {
-                    RunOnUiThread(() => { 刷新列表(cpp.items); });
+                    RunOnUiThread(() => { 刷新列表(ret.items); });
                     return;
                 }
             }
@@ -74,10 +74,10 @@ namespace Com.cn.TormeNex
         {
             if (flg)
             {
-                InfoBase<地区列表_info> cpp = JsonMapper.ToObject<InfoBase<地区列表_info>>(v);
-                if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1)
+                InfoBase<地区列表_info> ret = JsonMapper.ToObject<InfoBase<地区列表_info>>(v);
+                if (ret.code == "ok" && ret.items != null && ret.items.Count >= 1)
                 {
-                    RunOnUiThread(() => { 刷新列表(cpp.items); });
+                    RunOnUiThread(() => { 刷新列表(ret.items); });
                     return;
                 }
             }

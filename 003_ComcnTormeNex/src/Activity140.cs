@@ -64,11 +64,11 @@ namespace Com.cn.TormeNex {
         }
         void cbEvent(bool flg, string v) {
             if (flg) {
-                var cpp = JsonMapper.ToObject<InfoBase<WEB.停车资讯列表_info>>(v);
-                if (cpp.items != null&&cpp.items.Count>=1) {
+                var ret = JsonMapper.ToObject<InfoBase<WEB.停车资讯列表_info>>(v);
+                if (ret.items != null&&ret.items.Count>=1) {
                     glist.Clear();
-                    for (int i=0;i<cpp.items.Count;i++) {
-                        WEB.停车资讯列表_info o = cpp.items[i];
+                    for (int i=0;i<ret.items.Count;i++) {
+                        WEB.停车资讯列表_info o = ret.items[i];
                         info f = new info(o.photo.photoUrl,o.title,o.createDate,o.content);
                         glist.Add(f);
                     }
@@ -77,7 +77,7 @@ namespace Com.cn.TormeNex {
                     });
                 } else {
                     RunOnUiThread(() => {
-                        Android.Widget.Toast.MakeText(this, cpp.msg, Android.Widget.ToastLength.Short).Show();
+                        Android.Widget.Toast.MakeText(this, ret.msg, Android.Widget.ToastLength.Short).Show();
                     });
                 }
             } else {

@@ -44,98 +44,98 @@ namespace Com.cn.TormeNex
                 };
             }
 
-            LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.quickMenu);
-            if (xxx != null)
+            LinearLayout button = FindViewById<LinearLayout>(Resource.Id.quickMenu);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.hotDoctorGroup2);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.hotDoctorGroup2);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.department);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.department);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.healthClassificationManagement);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.healthClassificationManagement);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.personalHealthProfile);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.personalHealthProfile);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity100));
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.serviceIntegral);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.serviceIntegral);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity300));
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.advancedMedical);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.advancedMedical);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity400));
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.highPreferredAsset);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.highPreferredAsset);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Toast.MakeText(this, "搭建中，请持续关注…", ToastLength.Short).Show();
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.offersPrimitive);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.offersPrimitive);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Activity200L.ItemSelectType = false;
                     GuiInfo.ShowView(this, typeof(Activity200L));
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.offersChange);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.offersChange);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Activity200L.ItemSelectType = true;
                     GuiInfo.ShowView(this, typeof(Activity200L));

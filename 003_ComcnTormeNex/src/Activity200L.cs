@@ -20,7 +20,7 @@ namespace Com.cn.TormeNex
 		/// <summary>
 		/// 单项选择事件
 		/// </summary>
-		public delegate void ItemSelectEvent(bool tyep, int index, string v);
+		public delegate void ItemSelectEvent(bool selectType, int index, string name);
 
 		/// <summary>
 		/// 信息Class

@@ -31,84 +31,84 @@ namespace Com.cn.TormeNex
 
             GuiInfo.ContentView(this, Resource.Layout.A300, Resource.Drawable.A300);
 
-            LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.title_right_container1);
-            if (xxx != null)
+            LinearLayout button = FindViewById<LinearLayout>(Resource.Id.title_right_container1);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity320));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_container2);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_container2);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity330));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_container3);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_container3);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity340));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_container4);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_container4);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity350));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_container5);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_container5);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Toast.MakeText(this, "搭建中，请持续关注！", ToastLength.Short).Show();
                 };
             }
 
-            xxx = FindViewById<LinearLayout>(Resource.Id.left_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.left_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity100));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity200));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity400));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_left_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_left_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Toast.MakeText(this, "搭建中，请持续关注…", ToastLength.Short).Show();
                 };

@@ -43,38 +43,38 @@ namespace Com.cn.TormeNex
             labe4.Text = "";
             labe5.Text = "";
 
-            LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
-            if (xxx != null)
+            LinearLayout button = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Finish();
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.right_ok_button);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.right_ok_button);
+            if (button != null)
             {
-                GuiInfo.SetViewGUI(xxx, this);
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                GuiInfo.SetViewGUI(button, this);
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     GuiInfo.ShowView(this, typeof(Activity360));
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                  {
                  };
             }

@@ -33,36 +33,36 @@ namespace Com.cn.TormeNex
 
             GuiInfo.ContentView(this, Resource.Layout.A320, Resource.Drawable.A320);
 
-            LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
-            if (xxx != null)
+            LinearLayout button = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Finish();
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.linearLayout2);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.linearLayout2);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }

@@ -31,38 +31,38 @@ namespace Com.cn.TormeNex
             GuiInfo.Fullscreen(this);
 
             GuiInfo.ContentView(this, Resource.Layout.A330, Resource.Drawable.t5);
-            LinearLayout xxx = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
-            if (xxx != null)
+            LinearLayout button = FindViewById<LinearLayout>(Resource.Id.title_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Finish();
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.right_ok_button);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.right_ok_button);
+            if (button != null)
             {
-                GuiInfo.SetViewGUI(xxx, this);
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                GuiInfo.SetViewGUI(button, this);
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                     Toast.MakeText(this, "你的反馈我们已经收到，谢谢你的反馈，我们会尽快联系你！", ToastLength.Long).Show();
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }
-            xxx = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
-            if (xxx != null)
+            button = FindViewById<LinearLayout>(Resource.Id.title_right_button_paren);
+            if (button != null)
             {
-                xxx.Clickable = true;
-                xxx.Click += (object sender, EventArgs e) =>
+                button.Clickable = true;
+                button.Click += (object sender, EventArgs e) =>
                 {
                 };
             }

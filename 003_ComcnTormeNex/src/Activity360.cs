@@ -174,14 +174,14 @@ namespace Com.cn.TormeNex
 			value99=value;
 		}
 		
-		void ItemSelectEvent1(bool tyep,int index, string v,string kk)
+		void ItemSelectEvent1(bool selectType,int index, string name,string id)
 		{
-			if (tyep == false)
+			if (selectType == false)
 			{
-				labe10.Text =v;
+				labe10.Text =name;
 				point1 =index;
 			}else{
-				labe11.Text =v;
+				labe11.Text =name;
 				point2 =index;
 			}
 		}

@@ -21,7 +21,7 @@ namespace Com.cn.TormeNex
     public class Activity360L : Activity, GUI
     {
         public static bool ItemSelectType = false;
-        public delegate void ItemSelectEvent(bool tyep, int index, string v);
+        public delegate void ItemSelectEvent(bool selectType, int index, string name);
         public static Activity130L.ItemSelectEvent ItemSelect;
         protected override void OnDestroy()
         {

@@ -52,10 +52,10 @@ namespace Com.cn.TormeNex
 		{
 			DialogE.CloseProgress ();
 			if (flg) {//成功
-				InfoBase<UserInfo> cpp=Activity010.ToUserInfoObject(v);
-				if(cpp.msg=="更新用户详细信息成功！")
+				InfoBase<UserInfo> ret=Activity010.ToUserInfoObject(v);
+				if(ret.msg=="更新用户详细信息成功！")
 				{
-					UserWeb.g用户信息=cpp.items[0];
+					UserWeb.g用户信息=ret.items[0];
 					fom_EndSelectFile="";
 					if(win!=null)
 							this.RunOnUiThread (new Action (()=>{
@@ -65,7 +65,7 @@ namespace Com.cn.TormeNex
 							Finish();}));
 				}
 				this.RunOnUiThread (new Action (()=>{
-					Toast.MakeText(this,cpp.msg,ToastLength.Short).Show();
+					Toast.MakeText(this,ret.msg,ToastLength.Short).Show();
 				}));
 			} else {//失败
 				this.RunOnUiThread (new Action (()=>{

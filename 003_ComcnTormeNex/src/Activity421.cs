@@ -72,9 +72,9 @@ namespace Com.cn.TormeNex
                     Toast.MakeText(this, "请检查网络！", ToastLength.Short).Show();
                     return;
                 }
-                var cpp = LitJson.JsonMapper.ToObject<InfoBase<object>>(v);
-                Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
-                if (cpp.code == "ok")
+                var ret = LitJson.JsonMapper.ToObject<InfoBase<object>>(v);
+                Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
+                if (ret.code == "ok")
                 {
                     if (index != 0)
                         UserWeb.g用户信息.payPassword = lab2.Text;

@@ -43,17 +43,17 @@ namespace Com.cn.TormeNex
             if (flg == true)
             {
                 
-                InfoBase<WEB.操作指南列表_info> cpp = JsonMapper.ToObject<InfoBase<WEB.操作指南列表_info>>(v);
-                if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1)
+                InfoBase<WEB.操作指南列表_info> ret = JsonMapper.ToObject<InfoBase<WEB.操作指南列表_info>>(v);
+                if (ret.code == "ok" && ret.items != null && ret.items.Count >= 1)
                 {
                     RunOnUiThread(() =>
                     {
-                        webview.LoadDataWithBaseURL("", cpp.items[0].content, "text/html", "UTF-8", "");
+                        webview.LoadDataWithBaseURL("", ret.items[0].content, "text/html", "UTF-8", "");
                     });
                 }
                 RunOnUiThread(() =>
                 {
-                    Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+                    Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
                 });
                 
             }

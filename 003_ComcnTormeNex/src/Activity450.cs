@@ -40,8 +40,8 @@ namespace Com.cn.TormeNex
         {
             if (flg == true)
             {
-                var cpp = JsonMapper.ToObject<InfoBase<WEB.关于我们_info>>(v);
-                if (cpp.code == "ok" && cpp.items != null && cpp.items.Count >= 1)
+                var ret = JsonMapper.ToObject<InfoBase<WEB.关于我们_info>>(v);
+                if (ret.code == "ok" && ret.items != null && ret.items.Count >= 1)
                 {
                     RunOnUiThread(() =>
                     {
@@ -50,7 +50,7 @@ namespace Com.cn.TormeNex
                 }
                 RunOnUiThread(() =>
                 {
-                    Toast.MakeText(this, cpp.msg, ToastLength.Short).Show();
+                    Toast.MakeText(this, ret.msg, ToastLength.Short).Show();
                 });
 
             }

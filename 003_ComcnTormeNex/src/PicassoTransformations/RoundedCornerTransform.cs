@@ -47,7 +47,7 @@ namespace PicassoTransformations
             Paint paint = new Paint();
             Rect rect = new Rect(0, 0, bitmap.Width, bitmap.Height);
             RectF rectF = new RectF(rect);
-            float roundPx = (float)pixels;
+            float roundPx = pixels;
 
             paint.AntiAlias = true;
             canvas.DrawARGB(0, 0, 0, 0);
