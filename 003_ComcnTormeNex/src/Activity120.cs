@@ -448,16 +448,16 @@ namespace Com.cn.TormeNex
         }
         private void 刷新列表(List<Com.cn.TormeNex.WEB.道路列表_info> list)
         {
-            List<info> aa = new List<info>();
+            List<info> db = new List<info>();
             if(list!=null&&list.Count>0)
             {
                 foreach(var a in list)
                 {
-                    aa.Add(new info(a.name, string.Format("{0}个空位", a.haveParkingNum), double.Parse(a.dimension), double.Parse(a.longitude), a));
+                    db.Add(new info(a.name, string.Format("{0}个空位", a.haveParkingNum), double.Parse(a.dimension), double.Parse(a.longitude), a));
                 }
             }
             glist=list;
-            var adapter = new AllAdapter<Activity130.info>(this, aa, Resource.Layout.Layout130_Item);
+            var adapter = new AllAdapter<Activity130.info>(this, db, Resource.Layout.Layout130_Item);
             adapter.ItemDraw+=adapter_ItemDraw;
             var lv = FindViewById<ListView>(Resource.Id.listView1);
             lv.Adapter=adapter;
@@ -479,9 +479,8 @@ namespace Com.cn.TormeNex
         }
         private void vv_ItemClick(object sender,Android.Widget.AdapterView.ItemClickEventArgs e)
         {
-            var aa=e.View.FindViewById<TextView>(Resource.Id.textView1).Text;
             Activity133.目标=new LatLng(double.Parse(glist[e.Position].dimension), double.Parse(glist[e.Position].longitude));
-            Activity133.目标地址=aa;
+            Activity133.目标地址=e.View.FindViewById<TextView>(Resource.Id.textView1).Text;
             g停车信息.道路信息=glist[e.Position];
             GuiInfo.ShowView(this, typeof(Activity132));
         }

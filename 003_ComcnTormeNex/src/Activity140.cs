@@ -112,14 +112,13 @@ namespace Com.cn.TormeNex {
             AllAdapter<info> adapter = new AllAdapter<info>(this, db, Resource.Layout.Activity140_item);
             adapter.ItemDraw += adapter_ItemDraw;
             ListView listView1 = FindViewById<ListView>(Resource.Id.listView2);
-            if ((listView1.Adapter) == null) {
+            if (listView1.Adapter == null) {
                 listView1.ItemClick += vv_ItemClick;
             }
-            (listView1.Adapter) = adapter;
+            listView1.Adapter = adapter;
         }
 
         void vv_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e) {
-            var vvvv = e.View.FindViewById<TextView>(Resource.Id.textView6).Text;
             info getinfo = glist[e.Position];
             Activity141B.Set(getinfo.tile, getinfo.value, getinfo.value2,getinfo.value3);
             GuiInfo.ShowView(this,typeof(Activity141B));

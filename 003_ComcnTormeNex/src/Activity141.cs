@@ -112,21 +112,20 @@ namespace Com.cn.TormeNex {
             AllAdapter<info> adapter = new AllAdapter<info>(this, db, Resource.Layout.Activity141_item);
             adapter.ItemDraw += adapter_ItemDraw;
             ListView listView1 = FindViewById<ListView>(Resource.Id.listView1);
-            if ((listView1.Adapter) == null) {
+            if (listView1.Adapter == null) {
                 listView1.ItemClick += vv_ItemClick;
             }
-            (listView1.Adapter) = adapter;
+            listView1.Adapter = adapter;
         }
 
         void vv_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e) {
-            var vvvv = e.View.FindViewById<TextView>(Resource.Id.textView6).Text;
         }
         void adapter_ItemDraw(Android.Views.View view, object value) {
             info getvalue = (info)value;
             ImageView ei = view.FindViewById<ImageView>(Resource.Id.imageView3);
             Rect bn = GuiInfo.GetAreaTwo(this);
-            int ccg = bn.Width()* 414/1021;
-            Picasso.With(this).Load(web.gWEB_基础信息管理.G基础信息管理_显示图片调用的接口(getvalue.tile)).Resize(bn.Width(),ccg).Into(ei);
+            int height = bn.Width()* 414/1021;
+            Picasso.With(this).Load(web.gWEB_基础信息管理.G基础信息管理_显示图片调用的接口(getvalue.tile)).Resize(bn.Width(),height).Into(ei);
             
             view.FindViewById<TextView>(Resource.Id.textView6).Text = getvalue.value;
             view.FindViewById<TextView>(Resource.Id.textView1).Text = getvalue.value2;

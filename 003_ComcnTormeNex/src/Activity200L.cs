@@ -76,7 +76,7 @@ namespace Com.cn.TormeNex
 				adapter4.ItemDraw+=new AllAdapter<info>.UserRequest(adapter_ItemDraw);
 				ListView v32 = FindViewById<ListView>(Resource.Id.ListView1);
 				v32.Adapter = adapter4;
-				v32.ItemClick+=new EventHandler<Android.Widget.AdapterView.ItemClickEventArgs>(vv_ItemClick);
+				v32.ItemClick+= vv_ItemClick;
 				return;
 			}
 
@@ -92,7 +92,7 @@ namespace Com.cn.TormeNex
 			adapter.ItemDraw+=new AllAdapter<info>.UserRequest(adapter_ItemDraw);
 			ListView v3 = FindViewById<ListView>(Resource.Id.ListView);
 			v3.Adapter = adapter;
-			v3.ItemClick+=new EventHandler<Android.Widget.AdapterView.ItemClickEventArgs>(vv_ItemClick);
+			v3.ItemClick+= vv_ItemClick;
 		}
 		
 		/// <summary>

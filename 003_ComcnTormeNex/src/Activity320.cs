@@ -96,7 +96,7 @@ namespace Com.cn.TormeNex
             adapter.ItemDraw += new AllAdapter<info>.UserRequest(adapter_ItemDraw);
             ListView xx = FindViewById<ListView>(Resource.Id.listView1);
             xx.Adapter = adapter;
-            xx.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(vv_ItemClick);
+            xx.ItemClick += vv_ItemClick;
         }
 
 

@@ -69,7 +69,7 @@ namespace Com.cn.TormeNex
                 adapter.ItemDraw += new AllAdapter<info>.UserRequest(adapter_ItemDraw);         //列表画每一项时操作
                 ListView vv = FindViewById<ListView>(Resource.Id.listView_item111d);            //获取控制
                 vv.Adapter = adapter;                                               //加载视图
-                vv.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(vv_ItemClick);    //化状态的时候操作
+                vv.ItemClick += vv_ItemClick;    //化状态的时候操作
                 return;
             }
             else
@@ -85,7 +85,7 @@ namespace Com.cn.TormeNex
                 adapter.ItemDraw += new AllAdapter<info>.UserRequest(adapter_ItemDraw);         //列表画每一项时操作
                 ListView vv = FindViewById<ListView>(Resource.Id.listView_item111e);            //获取控制
                 vv.Adapter = adapter;                                               //加载视图
-                vv.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(vv_ItemClick);    //化状态的时候操作
+                vv.ItemClick += vv_ItemClick;    //化状态的时候操作
             }
 
         }

@@ -58,22 +58,22 @@ namespace Com.cn.TormeNex
 					UserWeb.g用户信息=ret.items[0];
 					fom_EndSelectFile="";
 					if(win!=null)
-							this.RunOnUiThread (new Action (()=>{
-								win.updata();}));
-					this.RunOnUiThread (new Action (()=>{
+							this.RunOnUiThread (()=>{
+								win.updata();});
+					this.RunOnUiThread (()=>{
 						if(FLAG)
-							Finish();}));
+							Finish();});
 				}
-				this.RunOnUiThread (new Action (()=>{
+				this.RunOnUiThread (()=>{
 					Toast.MakeText(this,ret.msg,ToastLength.Short).Show();
-				}));
+				});
 			} else {//失败
-				this.RunOnUiThread (new Action (()=>{
+				this.RunOnUiThread (()=>{
 					if(v==null)
 					Toast.MakeText(this,"请检查网络！",ToastLength.Short).Show();
 					else
 						Toast.MakeText(this,v,ToastLength.Short).Show();
-				}));
+				});
 			}
 		}
 		UserWeb web=new UserWeb();
@@ -208,7 +208,7 @@ namespace Com.cn.TormeNex
 
 		void fom_EndSelect(object sender,EventArgs e)
 		{
-			this.RunOnUiThread (new Action (()=>{
+			this.RunOnUiThread (()=>{
 				fom_EndSelectFile=(String)sender;
 				Picasso.With(this)
 					.Load(new Java.IO.File((String)sender))
@@ -216,7 +216,7 @@ namespace Com.cn.TormeNex
 					.Resize (300, 300)
 					.CenterCrop ()
 					.Into (PIC);
-			}));
+			});
 		}
 
 		protected override void OnActivityResult (int requestCode, Result resultCode, Intent data)
@@ -231,9 +231,9 @@ namespace Com.cn.TormeNex
 
 		void tm_Elapsed (object sender, System.Timers.ElapsedEventArgs e)
 		{
-			this.RunOnUiThread (new Action (()=>{
+			this.RunOnUiThread (()=>{
 
-			}));
+			});
 		}
 
 		public String fom_EndSelectFile="";

@@ -78,9 +78,9 @@ namespace Com.cn.TormeNex
 
 		void tm_Elapsed (object sender, System.Timers.ElapsedEventArgs e)
 		{
-			this.RunOnUiThread (new Action (()=>{
+			this.RunOnUiThread (()=>{
 				
-			}));
+			});
 		}
 		
 		//回调函数

@@ -77,9 +77,9 @@ namespace Com.cn.TormeNex
 
 		void tm_Elapsed (object sender, System.Timers.ElapsedEventArgs e)
 		{
-			this.RunOnUiThread (new Action (()=>{
+			this.RunOnUiThread (()=>{
 				
-			}));
+			});
 		}
 	}
 }
