@@ -351,11 +351,11 @@ namespace Com.cn.TormeNex
         {
             
 
-            int tt = point1 * 60 + point2 * 15;
+            int 时长 = point1 * 60 + point2 * 15;
 
-            int ss = g计算车费.计算当前时段(DateTime.Now);
+            int 时段 = g计算车费.计算当前时段(DateTime.Now);
 
-            double value = g计算车费.计算费用(type, 区域, DateTime.Now, tt);
+            double value = g计算车费.计算费用(type, 区域, DateTime.Now, 时长);
 
             
                 value = 计费标准;
@@ -366,7 +366,7 @@ namespace Com.cn.TormeNex
                 计费标准_待更新 = false;
                 if (labe3.Text != "")
                 {
-                    web.gWEB_停车管理.停车计费标准(tt, ss == 1 ? 1 :0, labe2.Text, type, cbEvent2);
+                    web.gWEB_停车管理.停车计费标准(时长, 时段 == 1 ? 1 :0, labe2.Text, type, cbEvent2);
                 }
             }
 
@@ -374,9 +374,9 @@ namespace Com.cn.TormeNex
 
             String[] str = { "日间停车", "夜间停车" };
 
-            label.Text = str[ss - 1];
+            label.Text = str[时段 - 1];
 
-            停车时段 = ss;
+            停车时段 = 时段;
 
             labe5.Text = value.ToString("0.00") + "元";
 
