@@ -213,7 +213,7 @@ namespace OBVATRA
         /// <param name="obj"></param>
         public static void SetButtonGUI(Button button, GUI obj)
         {
-            button.SetOnTouchListener(new GuiTouchListener((View)button, obj));
+            button.SetOnTouchListener(new GuiTouchListener(button, obj));
         }
         /// <summary>
         /// 加强型GUI操作视图 触碰响应
@@ -437,9 +437,9 @@ namespace OBVATRA
 
            
             
-            Bitmap bitmap = BitmapEx.ReadBitmapEx(( Activity)obj,(int)obj.Draw1);
+            Bitmap bitmap = BitmapEx.ReadBitmapEx(act,obj.Draw1);
 
-            Bitmap bitmap2 = BitmapEx.ReadBitmapEx(( Activity)obj,(int)obj.Draw2);
+            Bitmap bitmap2 = BitmapEx.ReadBitmapEx(act,obj.Draw2);
             bitmap = Bitmap.CreateScaledBitmap(bitmap, myScreenW, myScreenH, false);
             bitmap2 = Bitmap.CreateScaledBitmap(bitmap2, myScreenW, myScreenH, false);
 

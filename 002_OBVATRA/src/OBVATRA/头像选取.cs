@@ -87,17 +87,17 @@ namespace OBVATRA
 
         public void Get(Activity cnt,Boolean 是否拍照)
         {
-            var picker2 = new MediaPicker( cnt);
+            var mediaPicker = new MediaPicker( cnt);
             Intent intent;
 
             if (是否拍照)
             {
-                if (!picker2.IsCameraAvailable)
+                if (!mediaPicker.IsCameraAvailable)
                 {
                     Console.WriteLine("No camera!");
                     return;
                 }
-                intent = picker2.GetTakePhotoUI(new StoreCameraMediaOptions
+                intent = mediaPicker.GetTakePhotoUI(new StoreCameraMediaOptions
                 {
                     Name = "test.jpg",
                     Directory = "MediaPickerSample"
@@ -105,7 +105,7 @@ namespace OBVATRA
             }
             else
             {
-                intent = picker2.GetPickPhotoUI();
+                intent = mediaPicker.GetPickPhotoUI();
             }
 
 
