@@ -68,7 +68,7 @@ namespace ComcnTormeNex.Tests
         {
             LoggedIn("13900000002", "0", "123456");
             ChooseBerthAndOneHour("204");
-            Assert.True(Host.RunUntil(() => App.Text("yongche") != "0.00元"));
+            Assert.True(Host.RunUntil(() => App.Text("yongche") != "" && App.Text("yongche") != "0.00元"));
             Host.Tap("button1");
             Assert.Equal("普通余额不足,请充值！", App.Dialog.Message);
             Assert.IsType<Activity120>(Host.Current);
@@ -79,7 +79,7 @@ namespace ComcnTormeNex.Tests
         {
             var server = LoggedIn("13900000003", "100", null);
             ChooseBerthAndOneHour("203");
-            Assert.True(Host.RunUntil(() => App.Text("yongche") != "0.00元"));
+            Assert.True(Host.RunUntil(() => App.Text("yongche") != "" && App.Text("yongche") != "0.00元"));
             Host.Tap("button1");
             Assert.Equal("请先设置交易密码，然后再进行停车扣费交易！", App.Dialog.Message);
             Assert.IsType<Activity421>(Host.Current);
@@ -104,7 +104,7 @@ namespace ComcnTormeNex.Tests
             Host.Press("确定");
             Host.Back();
             ChooseBerthAndOneHour("203");
-            Assert.True(Host.RunUntil(() => App.Text("yongche") != "0.00元"));
+            Assert.True(Host.RunUntil(() => App.Text("yongche") != "" && App.Text("yongche") != "0.00元"));
             Host.Type("editText1", "999");
             Assert.True(Host.RunUntil(() => App.Text("yongche") == "0.00元"), "the fee of the last berth stayed");
             Host.Tap("button1");
