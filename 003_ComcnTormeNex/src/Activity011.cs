@@ -138,7 +138,7 @@ namespace Com.cn.TormeNex
 			}
 			tm.AutoReset=true;
 			tm.Interval=1*1000;
-			tm.Elapsed+=new ElapsedEventHandler(tm_Elapsed);
+			tm.Elapsed+=tm_Elapsed;
 		}
 		void tm_Elapsed (object sender, ElapsedEventArgs e)
 		{

@@ -161,7 +161,7 @@ namespace Com.cn.TormeNex
             }
             tm.AutoReset = true;
             tm.Interval = 1000;
-            tm.Elapsed += new System.Timers.ElapsedEventHandler(tm_Elapsed);
+            tm.Elapsed += tm_Elapsed;
         }
         System.Timers.Timer tm = new System.Timers.Timer();
         int gvalue = 20;

@@ -150,7 +150,7 @@ namespace Com.cn.TormeNex
 
             tm.AutoReset = true;
             tm.Interval = 4000;
-            tm.Elapsed += new ElapsedEventHandler(tm_Elapsed);
+            tm.Elapsed += tm_Elapsed;
             tm.Start();
 
             var mFilter = new IntentFilter();

@@ -117,7 +117,7 @@ namespace Com.cn.TormeNex
             
 
 
-            缴费.ResEvent +=new UserWeb.cbEvent(缴费_ResEvent);
+            缴费.ResEvent +=缴费_ResEvent;
 
             btn = FindViewById<Button>(Resource.Id.button1);
             if (btn != null)
@@ -175,7 +175,7 @@ namespace Com.cn.TormeNex
                    
                     
 
-                    Activity111.ResEvent = new UserWeb.cbEvent(缴费_ResEvent);
+                    Activity111.ResEvent = 缴费_ResEvent;
                     Activity111.缴费(停车时间, 停车时段, labe2.Text, labe5.Text, type, 应缴费用);
 
                     GuiInfo.ShowView(this, typeof(Activity111));
@@ -183,7 +183,7 @@ namespace Com.cn.TormeNex
                 };
             }
 
-            Activity110L.ItemSelect = new Activity130L.ItemSelectEvent(ItemSelectEvent1);
+            Activity110L.ItemSelect = ItemSelectEvent1;
            
 
             labe10 = FindViewById<TextView>(Resource.Id.textView26);
@@ -212,7 +212,7 @@ namespace Com.cn.TormeNex
 
             tm.AutoReset = true;
             tm.Interval = 500;
-            tm.Elapsed += new ElapsedEventHandler(tm_Elapsed);
+            tm.Elapsed += tm_Elapsed;
             tm.Start();
         }
         UserWeb  web = new UserWeb();

@@ -375,7 +375,7 @@ namespace Com.cn.TormeNex
                 action.Clickable=true;
                 action.Click+=delegate {}; 
             }
-            Activity130L.ItemSelect=new Activity130L.ItemSelectEvent(ItemSelectEvent1);
+            Activity130L.ItemSelect=ItemSelectEvent1;
             action = FindViewById<LinearLayout>(Resource.Id.logout1);
             if(action!=null)
             {

@@ -91,7 +91,7 @@ namespace Com.cn.TormeNex {
 
             tm.AutoReset = true;
             tm.Interval = 500;
-            tm.Elapsed +=new ElapsedEventHandler(tm_Elapsed);
+            tm.Elapsed +=tm_Elapsed;
             tm.Start();
 
 

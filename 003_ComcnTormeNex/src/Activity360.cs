@@ -68,7 +68,7 @@ namespace Com.cn.TormeNex
 				};
 			}
 			
-			缴费.ResEvent += new UserWeb.cbEvent(缴费_ResEvent);
+			缴费.ResEvent += 缴费_ResEvent;
 			
 			
 			ll = FindViewById<LinearLayout> (Resource.Id.LinearLayout2);//标签
@@ -99,7 +99,7 @@ namespace Com.cn.TormeNex
 						}
 						else
 						{
-							Activity111.ResEvent = new UserWeb.cbEvent(缴费_ResEvent);
+							Activity111.ResEvent = 缴费_ResEvent;
 							Activity111.缴费(10,1,"京 G1234","门头沟区",type,value99);
 							GuiInfo.ShowView(this,typeof(Activity111));
 						}
@@ -123,7 +123,7 @@ namespace Com.cn.TormeNex
 				};
 			}
 			
-			Activity360L.ItemSelect = new Activity130L.ItemSelectEvent (ItemSelectEvent1);
+			Activity360L.ItemSelect = ItemSelectEvent1;
 			labe10 = FindViewById<TextView> (Resource.Id.Label9);
 			if (labe10 != null) {
 				labe10.Clickable = true;
@@ -143,7 +143,7 @@ namespace Com.cn.TormeNex
 			
 			tm.AutoReset = true;
 			tm.Interval = 500;
-			tm.Elapsed += new ElapsedEventHandler (tm_Elapsed);
+			tm.Elapsed += tm_Elapsed;
 			tm.Start ();
 		}
 		void 缴费_ResEvent(bool flg,string v)

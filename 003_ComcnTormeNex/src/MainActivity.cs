@@ -46,7 +46,7 @@ namespace Com.cn.TormeNex
 
             tm.AutoReset = true;
             tm.Interval = 2000;
-            tm.Elapsed += new System.Timers.ElapsedEventHandler(tm_Elapsed);
+            tm.Elapsed += tm_Elapsed;
             // 开启定时器  
             tm.Start();
         }
