@@ -1,8 +1,0 @@
-using Android.Content;
-using Android.Webkit;
-using Android.Util;
-using Android.App;
-
-namespace OBVATRA
-{
-}
