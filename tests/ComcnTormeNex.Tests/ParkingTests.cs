@@ -18,6 +18,9 @@ namespace ComcnTormeNex.Tests
             return server;
         }
 
+        /// <summary>A fee is shown: the label is neither empty (no timer tick yet) nor 0.00元.</summary>
+        static bool FeeShown(string id) { return App.Text(id) != "" && App.Text(id) != "0.00元"; }
+
         static void ChooseBerthAndOneHour(string berth)
         {
             Host.Tap("linearLayout1");
@@ -68,7 +71,7 @@ namespace ComcnTormeNex.Tests
         {
             LoggedIn("13900000002", "0", "123456");
             ChooseBerthAndOneHour("204");
-            Assert.True(Host.RunUntil(() => App.Text("yongche") != "" && App.Text("yongche") != "0.00元"));
+            Assert.True(Host.RunUntil(() => FeeShown("yongche")));
             Host.Tap("button1");
             Assert.Equal("普通余额不足,请充值！", App.Dialog.Message);
             Assert.IsType<Activity120>(Host.Current);
@@ -79,7 +82,7 @@ namespace ComcnTormeNex.Tests
         {
             var server = LoggedIn("13900000003", "100", null);
             ChooseBerthAndOneHour("203");
-            Assert.True(Host.RunUntil(() => App.Text("yongche") != "" && App.Text("yongche") != "0.00元"));
+            Assert.True(Host.RunUntil(() => FeeShown("yongche")));
             Host.Tap("button1");
             Assert.Equal("请先设置交易密码，然后再进行停车扣费交易！", App.Dialog.Message);
             Assert.IsType<Activity421>(Host.Current);
@@ -104,7 +107,7 @@ namespace ComcnTormeNex.Tests
             Host.Press("确定");
             Host.Back();
             ChooseBerthAndOneHour("203");
-            Assert.True(Host.RunUntil(() => App.Text("yongche") != "" && App.Text("yongche") != "0.00元"));
+            Assert.True(Host.RunUntil(() => FeeShown("yongche")));
             Host.Type("editText1", "999");
             Assert.True(Host.RunUntil(() => App.Text("yongche") == "0.00元"), "the fee of the last berth stayed");
             Host.Tap("button1");
@@ -118,7 +121,7 @@ namespace ComcnTormeNex.Tests
             Host.Start("Activity460");
             Host.Tap("linearLayout95");
             Assert.IsType<Activity360>(Host.Current);
-            Assert.True(Host.RunUntil(() => App.Text("Label4") != "" && App.Text("Label4") != "0.00元"));
+            Assert.True(Host.RunUntil(() => FeeShown("Label4")));
             Host.Tap("LinearLayout2");
             Assert.IsType<Activity111>(Host.Current);
             Host.Type("editText1", "123456");
